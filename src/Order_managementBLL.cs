@@ -816,7 +816,7 @@ namespace BLL
                 // The shared client is switched to that host just for this one call and switched
                 // back right after, so later calls on this instance reach the normal order service
                 // again.
-                orderService.Url = "http://s2.scanorder.example/Order_management.asmx";
+                orderService.Url = Properties.Settings.Default.BLL_ScanOrderService_Order_management;
                 dt = orderService.QueryPeyerInfoByCode(code);
                 // Switching back happens before the reply is parsed. A parse failure then lands in
                 // the catch with the URL already restored, and the catch restores it again.
@@ -849,7 +849,7 @@ namespace BLL
             {
                 // The same temporary host switch as in QueryPeyerInfoByCode. The reply is a JSON
                 // array of payer records.
-                orderService.Url = "http://s2.scanorder.example/Order_management.asmx";
+                orderService.Url = Properties.Settings.Default.BLL_ScanOrderService_Order_management;
                 dt = orderService.GetAllPayerInfo();
                 WebService_URLHelper URLHelper = new WebService_URLHelper();
                 orderService.Url = URLHelper.WB_GetSpeedestUrl("Order_management.asmx");
@@ -886,7 +886,7 @@ namespace BLL
             {
                 // The save goes to the scan-order host. -1 means the call failed, the same as for
                 // the other writes.
-                orderService.Url = "http://s2.scanorder.example/Order_management.asmx";
+                orderService.Url = Properties.Settings.Default.BLL_ScanOrderService_Order_management;
                 i = orderService.SaveScanCodeOrderInfo(ss);
                 WebService_URLHelper URLHelper = new WebService_URLHelper();
                 orderService.Url = URLHelper.WB_GetSpeedestUrl("Order_management.asmx");
@@ -914,7 +914,7 @@ namespace BLL
             {
                 // The lookup is by the submitted code together with payerID; both are passed
                 // through unchanged.
-                orderService.Url = "http://s2.scanorder.example/Order_management.asmx";
+                orderService.Url = Properties.Settings.Default.BLL_ScanOrderService_Order_management;
                 dt = orderService.QueryScanCodeOrderInfo(code, payerID);
                 WebService_URLHelper URLHelper = new WebService_URLHelper();
                 orderService.Url = URLHelper.WB_GetSpeedestUrl("Order_management.asmx");

@@ -4,9 +4,6 @@ using hotel.Model;
 
 using hotel.Model.DTO;
 using Newtonsoft.Json;
-using BLL.Common;
-using BLL.Occupancy_Server;
-using BLL.Log_Service;
 using BLL.Other_Service;
 
 namespace BLL

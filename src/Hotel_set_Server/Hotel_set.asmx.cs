@@ -52,7 +52,7 @@ namespace BLL.Hotel_set_Server
         {
             // With no subscriber the result is discarded silently, and so is any error or
             // cancellation. Subscribe before starting the call if failures must be noticed.
-            if (this.Set_room_DeleteOneRoomStatePhycialCompleted != null)
+            if (this.hl != null)
             {
                 // The base class always passes InvokeCompletedEventArgs to this callback, so the
                 // cast cannot fail for calls started above.
@@ -60,7 +60,7 @@ namespace BLL.Hotel_set_Server
                 // Results, Error, Cancelled and UserState are forwarded unchanged. When Error is
                 // set, the typed result is not valid, and reading it on the event args is expected
                 // to throw. Handlers should check Error and Cancelled first.
-                this.Set_room_DeleteOneRoomStatePhycialCompleted(this, new Set_room_DeleteOneRoomStatePhycialCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hl(this, new Set_room_DeleteOneRoomStatePhycialCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -93,10 +93,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnSetRoom_AddOneRoomStateOperationCompleted(object arg)
         {
-            if (this.SetRoom_AddOneRoomStateCompleted != null)
+            if (this.hm != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.SetRoom_AddOneRoomStateCompleted(this, new SetRoom_AddOneRoomStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hm(this, new SetRoom_AddOneRoomStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -125,10 +125,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnSetRoom_UpdateOneRoomStateOperationCompleted(object arg)
         {
-            if (this.SetRoom_UpdateOneRoomStateCompleted != null)
+            if (this.hn != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.SetRoom_UpdateOneRoomStateCompleted(this, new SetRoom_UpdateOneRoomStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hn(this, new SetRoom_UpdateOneRoomStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -159,10 +159,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_GetAllGoodsTypeOperationCompleted(object arg)
         {
-            if (this.GoodSet_GetAllGoodsTypeCompleted != null)
+            if (this.ho != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GoodSet_GetAllGoodsTypeCompleted(this, new GoodSet_GetAllGoodsTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ho(this, new GoodSet_GetAllGoodsTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -189,10 +189,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_InsertOneGoodsTypeOperationCompleted(object arg)
         {
-            if (this.GoodSet_InsertOneGoodsTypeCompleted != null)
+            if (this.hp != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GoodSet_InsertOneGoodsTypeCompleted(this, new GoodSet_InsertOneGoodsTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hp(this, new GoodSet_InsertOneGoodsTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -224,10 +224,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_UpdateOneGoodTypeOperationCompleted(object arg)
         {
-            if (this.GoodSet_UpdateOneGoodTypeCompleted != null)
+            if (this.hq != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GoodSet_UpdateOneGoodTypeCompleted(this, new GoodSet_UpdateOneGoodTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hq(this, new GoodSet_UpdateOneGoodTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -254,10 +254,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_GetAllGoodsDetailOperationCompleted(object arg)
         {
-            if (this.GoodSet_GetAllGoodsDetailCompleted != null)
+            if (this.hr != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GoodSet_GetAllGoodsDetailCompleted(this, new GoodSet_GetAllGoodsDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hr(this, new GoodSet_GetAllGoodsDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -286,10 +286,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_GetAllUnitOperationCompleted(object arg)
         {
-            if (this.GoodSet_GetAllUnitCompleted != null)
+            if (this.ht != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GoodSet_GetAllUnitCompleted(this, new GoodSet_GetAllUnitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ht(this, new GoodSet_GetAllUnitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -316,10 +316,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_InsertOneGoodOperationCompleted(object arg)
         {
-            if (this.GoodSet_InsertOneGoodCompleted != null)
+            if (this.hu != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GoodSet_InsertOneGoodCompleted(this, new GoodSet_InsertOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hu(this, new GoodSet_InsertOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -346,10 +346,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_ModifyOneGoodOperationCompleted(object arg)
         {
-            if (this.GoodSet_ModifyOneGoodCompleted != null)
+            if (this.hv != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GoodSet_ModifyOneGoodCompleted(this, new GoodSet_ModifyOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hv(this, new GoodSet_ModifyOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -376,10 +376,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_DeleteOneGoodOperationCompleted(object arg)
         {
-            if (this.GoodSet_DeleteOneGoodCompleted != null)
+            if (this.hw != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GoodSet_DeleteOneGoodCompleted(this, new GoodSet_DeleteOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hw(this, new GoodSet_DeleteOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -409,10 +409,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGetStockControlByGoodsIdOperationCompleted(object arg)
         {
-            if (this.GetStockControlByGoodsIdCompleted != null)
+            if (this.hx != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetStockControlByGoodsIdCompleted(this, new GetStockControlByGoodsIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hx(this, new GetStockControlByGoodsIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -441,10 +441,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnModifyStockControlOperationCompleted(object arg)
         {
-            if (this.ModifyStockControlCompleted != null)
+            if (this.hy != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ModifyStockControlCompleted(this, new ModifyStockControlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hy(this, new ModifyStockControlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -473,12 +473,12 @@ namespace BLL.Hotel_set_Server
 
         private void OnKC_GetListOperationCompleted(object arg)
         {
-            if (this.KC_GetListCompleted != null)
+            if (this.hz != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
                 // The reply string is wrapped unchanged in the typed event args. Handlers must
                 // check Error before reading it.
-                this.KC_GetListCompleted(this, new KC_GetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hz(this, new KC_GetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -510,12 +510,12 @@ namespace BLL.Hotel_set_Server
 
         private void OnKC_Modify_FeiRuZhuOperationCompleted(object arg)
         {
-            if (this.KC_Modify_FeiRuZhuCompleted != null)
+            if (this.ia != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
                 // Handlers get the service's int through the typed args. A fault appears only in
                 // Error, never as a special return value.
-                this.KC_Modify_FeiRuZhuCompleted(this, new KC_Modify_FeiRuZhuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ia(this, new KC_Modify_FeiRuZhuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -544,10 +544,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnHotelSet_JiuDianTable_GetAllOperationCompleted(object arg)
         {
-            if (this.HotelSet_JiuDianTable_GetAllCompleted != null)
+            if (this.ib != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.HotelSet_JiuDianTable_GetAllCompleted(this, new HotelSet_JiuDianTable_GetAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ib(this, new HotelSet_JiuDianTable_GetAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -576,10 +576,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnHotelSet_GetAllCityOperationCompleted(object arg)
         {
-            if (this.HotelSet_GetAllCityCompleted != null)
+            if (this.ic != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.HotelSet_GetAllCityCompleted(this, new HotelSet_GetAllCityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ic(this, new HotelSet_GetAllCityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -608,10 +608,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnHotelSet_GetAllJiuDianOperationCompleted(object arg)
         {
-            if (this.HotelSet_GetAllJiuDianCompleted != null)
+            if (this.ie != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.HotelSet_GetAllJiuDianCompleted(this, new HotelSet_GetAllJiuDianCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ie(this, new HotelSet_GetAllJiuDianCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -3,7 +3,6 @@ namespace BLL.Hotel_set_Server {
     using System.Web.Services.Protocols;
     using System;
     using System.Xml.Serialization;
-    using Uitility.Common;
     using System.Collections.Generic;
     using hotel.Model;
     using Newtonsoft.Json;

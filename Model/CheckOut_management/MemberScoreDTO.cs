@@ -1,0 +1,6 @@
+namespace hotel.Model.CheckOut_management
+{
+    public class MemberScoreDTO
+    {
+    }
+}

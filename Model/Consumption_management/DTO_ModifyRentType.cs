@@ -1,0 +1,6 @@
+namespace hotel.Model.Consumption_management
+{
+    public class DTO_ModifyRentType
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace hotel.Model.DTO
+{
+    public class DTO_FY
+    {
+        public int FX_ID { get; set; }
+        public int FX_TotalNum { get; set; }
+        public DateTime FY_Date { get; set; }
+        public string FY_NumStr { get; set; }
+        public int JD_ID { get; set; }
+    }
+}

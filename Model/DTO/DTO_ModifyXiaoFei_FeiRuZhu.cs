@@ -1,0 +1,6 @@
+namespace hotel.Model.DTO
+{
+    public class DTO_ModifyXiaoFei_FeiRuZhu
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hotel.Model
+{
+    public class DTO_g_jiage_rizhi
+    {
+    }
+}

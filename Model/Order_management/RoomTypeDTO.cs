@@ -1,0 +1,6 @@
+namespace hotel.Model.Order_management
+{
+    public class RoomTypeDTO
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hotel.Model.ScanCodeDTO
+{
+    public class ScanCodeOrderDTO
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace hotel.Model
+{
+    public class ZhongDianFangJiFeiModal
+    {
+        public int ZDFJF_ID { get; set; }
+        public string ZDFJF_MingCheng { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace hotel.Model
+{
+    public class g_chuangxing
+    {
+        public int CX_ID { get; set; }
+        public string CX_MingCheng { get; set; }
+    }
+}

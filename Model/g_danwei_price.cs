@@ -1,0 +1,11 @@
+using System;
+
+namespace hotel.Model
+{
+    public class g_danwei_price
+    {
+        public string FFJG_nianyue { get; set; }
+        public DateTime? FJJG_XiuGaiRiQi { get; set; }
+        public int g_danwei_Id { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace hotel.Model
+{
+    public class g_fangjian
+    {
+        public int FJ_ID { get; set; }
+        public int JD_ID { get; set; }
+        public int? FJLX_ID { get; set; }
+        public string FJ_MingCheng { get; set; }
+        public string FJ_LouCeng { get; set; }
+        public int CX_ID { get; set; }
+        public bool FJ_ShiFouYouXiao { get; set; }
+    }
+}

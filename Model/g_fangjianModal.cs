@@ -1,0 +1,6 @@
+namespace hotel.Model
+{
+    public class g_fangjianModal
+    {
+    }
+}

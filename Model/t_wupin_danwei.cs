@@ -1,0 +1,6 @@
+namespace hotel.Model
+{
+    public class t_wupin_danwei
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hotel.Model
+{
+    public class y_hotel_type
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the hotel back end's web services: Order_management.asmx.
+using System;
+using hotel.Model;
+
+namespace HotelServer
+{
+    public partial class Server
+    {
+        private void RegisterOrderManagement()
+        {
+        }
+    }
+}
