@@ -36,6 +36,7 @@ namespace HotelServer
             RegisterPhoneSwitch();
             RegisterMain();
             RegisterHotelSet();
+            RegisterHotelSet2();
             RegisterOrderManagement();
             RegisterCheckOutManagement();
             RegisterConsumptionManagement();
