@@ -138,9 +138,9 @@ namespace HotelServer
             lock (gate)
             {
                 Exec(sql, cols.Select(p => p.GetValue(row)).ToArray());
+                long id = (long)Scalar("SELECT last_insert_rowid()");
                 Touch(t, HotelOf(row));
                 if (!AutoKey(key)) return 1;
-                long id = (long)Scalar("SELECT last_insert_rowid()");
                 key.SetValue(row, Convert.ChangeType(id, key.PropertyType));
                 return (int)id;
             }
