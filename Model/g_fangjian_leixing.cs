@@ -8,5 +8,6 @@ namespace hotel.Model
         public decimal FJLX_JiaGe { get; set; }
         public bool FJLX_ShiFouYouXiao { get; set; }
         public bool FJLX_KeYuDing { get; set; }
+        public string FJLX_TuPian { get; set; }
     }
 }
