@@ -60,8 +60,7 @@ namespace HotelServer
                         g_fangyuan m = FangYuanMonth(c.I("hotelId"), t, d);
                         if (m.FY_ID == 0) { Store.Add(m); added.Add(m); }
                     }
-                // Read back: Store.Add gives the heartbeat row's id when its write makes that row.
-                return JsonConvert.SerializeObject(added.Select(a => FangYuanMonth(a.JD_ID, a.FX_ID, a.FY_Date)));
+                return JsonConvert.SerializeObject(added);
             });
             On("Main.Main_UpdateFangYuan_Universal", c => SaveFangYuan(c.Rows<g_fangyuan>("lisUpDTO")));
             On("Hotel_set.SynPMSEbookingRoomNum_Universal", c => SaveFangYuan(c.Rows<g_fangyuan_ebooking>("lisAddPMS")));
