@@ -20,5 +20,10 @@ namespace hotel.Model
         public bool FFZD_ShiFouYouXiao { get; set; }
         public bool FFZD_ShiFouJieZhang { get; set; }
         public string FFZD_BeiZhu { get; set; }
+        public decimal FFZD_YouHui { get; set; }
+        public decimal FFZD_ChongJian { get; set; }
+        public string FFZD_CaoZuoRen { get; set; }
+        public string FFZD_LaiYuan { get; set; }
+        public string FFZD_LaiYuanMingCheng { get; set; }
     }
 }

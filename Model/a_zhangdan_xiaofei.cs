@@ -16,5 +16,9 @@ namespace hotel.Model
         public DateTime? ZDXF_ShiJian { get; set; }
         public bool ZDXF_ShiFouJieZhang { get; set; }
         public string ZDXF_CaoZuoRen { get; set; }
+        public bool ZDXF_ShiFouPeiChang { get; set; }
+        public decimal ZDXF_ZheKou { get; set; }
+        public decimal ZDXF_YouHui { get; set; }
+        public int ZDXF_ZhuangTai { get; set; }
     }
 }
