@@ -126,13 +126,7 @@ namespace HotelServer
                 });
             });
 
-            On("Consumption_management.Consumption_AddRoomBill", c =>
-            {
-                a_zhangdan_fangfei m = c.One<a_zhangdan_fangfei>("model");
-                // Store.Add reads the new id after its heartbeat write, which may insert a row: that row exists first.
-                Store.Touch(typeof(a_zhangdan_fangfei), m.JD_ID);
-                return Store.Add(m);
-            });
+            On("Consumption_management.Consumption_AddRoomBill", c => Store.Add(c.One<a_zhangdan_fangfei>("model")));
             On("Consumption_management.MidifyRoomBillInfo", c => modifyFF(new DTO_ModifyFF
             {
                 FFZD_ID = c.I("billId"), FFZD_FangJia = c.D("price"), FFZD_ZheKou = c.D("rate"), FFZD_YouHui = c.D("prefer"),

@@ -19,11 +19,9 @@ namespace BLL.Tests
             this.fx = fx;
         }
 
-        /// <summary>Stores a row and gives it with its new id (Store.Add reads the id after its heartbeat write, which
-        /// may insert a heartbeat row: that row is made first).</summary>
+        /// <summary>Stores a row and gives it with its new id.</summary>
         private T Add<T>(T row, int hotelId)
         {
-            fx.Store.Touch(typeof(T), hotelId);
             fx.Store.Add(row);
             return row;
         }
