@@ -4,5 +4,6 @@ namespace hotel.Model
     {
         public int ZDFJF_ID { get; set; }
         public string ZDFJF_MingCheng { get; set; }
+        public int JD_ID { get; set; }
     }
 }

@@ -4,5 +4,8 @@ namespace hotel.Model
     {
         public int hotelid { get; set; }
         public int roomid { get; set; }
+        public int hours { get; set; }
+        public decimal price { get; set; }
+        public decimal addprice { get; set; }
     }
 }

@@ -4,5 +4,8 @@ namespace hotel.Model
     {
         public int CX_ID { get; set; }
         public string CX_MingCheng { get; set; }
+        public int JD_ID { get; set; }
+        public string CX_GuiGe { get; set; }
+        public bool CX_ShiFouYouXiao { get; set; }
     }
 }
