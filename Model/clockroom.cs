@@ -2,6 +2,7 @@ namespace hotel.Model
 {
     public class clockroom
     {
+        public int id { get; set; }
         public int hotelid { get; set; }
         public int roomid { get; set; }
         public int hours { get; set; }

@@ -1,7 +1,6 @@
 // Stand-in for the hotel back end's web services: Hotel_set.asmx (base rules, rooms, goods, stock, hotel record).
 using System;
 using System.Linq;
-using System.Reflection;
 using hotel.Model;
 using hotel.Model.DTO;
 using Newtonsoft.Json;
@@ -19,13 +18,6 @@ namespace HotelServer
                 if (n > 0) Store.Touch(typeof(T), null);
                 return n;
             }
-            // Deletes take a where-text; an empty one would reach every hotel's rows.
-            string W(Call c)
-            {
-                string w = c.S("strWhere");
-                if (string.IsNullOrWhiteSpace(w)) throw new ArgumentException("strWhere is empty");
-                return w;
-            }
             // Writes one row given as JSON: updates it by its key, or adds it when no row has that key.
             int Put<T>(T row)
             {
@@ -39,8 +31,8 @@ namespace HotelServer
             // Rooms: DeleteRoom only marks them invalid; the list carries type, bed type and state.
             On("Hotel_set.Set_room_AddRoom", c => Store.Add(c.One<g_fangjian>("listRoom")));
             On("Hotel_set.Set_room_UpdateRoom", c => Store.Save(c.One<g_fangjian>("listRoom")));
-            On("Hotel_set.Set_room_DeleteRoom", c => Update<g_fangjian>("FJ_ShiFouYouXiao = 0", W(c)));
-            On("Hotel_set.Set_room_DeleteOneRoomPhycial", c => Store.Delete<g_fangjian>(W(c)));
+            On("Hotel_set.Set_room_DeleteRoom", c => Update<g_fangjian>("FJ_ShiFouYouXiao = 0", c.S("strWhere")));
+            On("Hotel_set.Set_room_DeleteOneRoomPhycial", c => Store.Delete<g_fangjian>(c.S("strWhere")));
             On("Hotel_set.Set_room_DeleteRoomAndRoomState", c => Store.Delete<g_fangjian>("JD_ID = @p0 AND FJ_ID = @p1", c.I("hotelid"), c.I("roomId"))
                 + Store.Delete<g_fangjian_zhuangtai>("JD_ID = @p0 AND FJ_ID = @p1", c.I("hotelid"), c.I("roomId")));
             On("Hotel_set.Set_room_GetAll_fj", c => JsonConvert.SerializeObject(Store.Read<g_fangjianModal>(string.Format(
@@ -60,17 +52,14 @@ namespace HotelServer
                 g_fangjian r = c.One<g_fangjian>("Roommodel");
                 return Update<g_fangjian_zhuangtai>("FJ_MingCheng = @p0", "JD_ID = @p1 AND FJ_ID = @p2", r.FJ_MingCheng, r.JD_ID, r.FJ_ID);
             });
-            On("Hotel_set.Set_room_DeleteOneRoomStatePhycial", c => Store.Delete<g_fangjian_zhuangtai>(W(c)));
+            On("Hotel_set.Set_room_DeleteOneRoomStatePhycial", c => Store.Delete<g_fangjian_zhuangtai>(c.S("strWhere")));
 
-            // Hour rooms. clockroom's first property is the hotel id, not a row key: its table is made
-            // here without a key, and a setting is found by hotel id and room type id.
-            PropertyInfo[] cr = Store.Columns(typeof(clockroom));
-            Store.Exec("CREATE TABLE IF NOT EXISTS clockroom (" + string.Join(", ", cr.Select(p => p.Name)) + ")");
+            // Hour rooms: one setting per hotel and room type.
             On("Hotel_set.Set_room_AddHourRoomPrice", c => Store.AddAll(new[] { c.One<clockroom>("clmodel") }));
             On("Hotel_set.Set_room_UpdateOneHourRoomPrice", c =>
             {
                 clockroom m = c.One<clockroom>("model");
-                return Update<clockroom>(string.Join(", ", cr.Skip(2).Select((p, i) => p.Name + " = @p" + (i + 2))), "hotelid = @p0 AND roomid = @p1", cr.Select(p => p.GetValue(m)).ToArray());
+                return Update<clockroom>("hours = @p0, price = @p1, addprice = @p2", "hotelid = @p3 AND roomid = @p4", m.hours, m.price, m.addprice, m.hotelid, m.roomid);
             });
             On("Hotel_set.Set_room_GetOneHourRoomPrice", c => Store.Json<clockroom>("hotelid = @p0 AND roomid = @p1", c.I("hotelId"), c.I("roomTypeId")));
             On("Hotel_set.Set_room_GetAllHourRoom", c => Store.Json<clockroom>("hotelid = @p0", c.I("hotelId")));
