@@ -16,5 +16,6 @@ namespace hotel.Model
         public DateTime? ZDXF_ShiJian { get; set; }
         public bool ZDXF_ShiFouJieZhang { get; set; }
         public string ZDXF_CaoZuoRen { get; set; }
+        public bool ZDXF_ShiFouPeiChang { get; set; }
     }
 }

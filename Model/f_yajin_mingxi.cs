@@ -12,5 +12,6 @@ namespace hotel.Model
         public string YJ_FuKuanFangShi { get; set; }
         public DateTime? YJ_ShiJian { get; set; }
         public string YJ_CaoZuoRen { get; set; }
+        public int HY_ID { get; set; }
     }
 }
