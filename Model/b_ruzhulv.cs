@@ -8,10 +8,8 @@ namespace hotel.Model
         public int JD_ID { get; set; }
         public DateTime RZL_RiQi { get; set; }
         public decimal RZL_RuZhuLv { get; set; }
-        public DateTime? RZL_RiQi { get; set; }
         public int RZL_FangJianShu { get; set; }
         public int RZL_RuZhuShu { get; set; }
-        public decimal RZL_RuZhuLv { get; set; }
         public decimal RZL_FangFei { get; set; }
         public string RZL_CaoZuoRen { get; set; }
     }

@@ -11,10 +11,6 @@ namespace hotel.Model
         public int KCMX_KuCun { get; set; }
         public DateTime? KCMX_ShiJian { get; set; }
         public string ZD_DanJuBianHao { get; set; }
-        public int KC_ID { get; set; }
-        public int JD_ID { get; set; }
-        public int SP_ID { get; set; }
         public string SP_MingCheng { get; set; }
-        public int KC_ShuLiang { get; set; }
     }
 }

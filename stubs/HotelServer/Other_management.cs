@@ -66,14 +66,16 @@ namespace HotelServer
             On("Other_management.ExecuteCheckStockControl", c =>
             {
                 kc_pandian pd = c.One<kc_pandian>("requestJson");
-                pd.PD_ZhangMianShuLiang = Convert.ToInt32(Store.Scalar("SELECT IFNULL(SUM(KC_ShuLiang), 0) FROM kc_mingxi WHERE JD_ID = @p0 AND SP_ID = @p1", pd.JD_ID, pd.SP_ID));
+                pd.PD_ZhangMianShuLiang = Convert.ToInt32(Store.Scalar("SELECT IFNULL(MAX(SP_KuCun), 0) FROM g_shangpin WHERE JD_ID = @p0 AND SP_ID = @p1", pd.JD_ID, pd.SP_ID));
                 Store.Add(pd);
-                int n = Store.Exec("UPDATE kc_mingxi SET KC_ShuLiang = @p2 WHERE JD_ID = @p0 AND SP_ID = @p1", pd.JD_ID, pd.SP_ID, pd.PD_ShuLiang);
-                if (n > 0) Store.Touch(typeof(kc_mingxi), pd.JD_ID);
-                else n = Store.AddAll(new[] { new kc_mingxi { JD_ID = pd.JD_ID, SP_ID = pd.SP_ID, SP_MingCheng = pd.SP_MingCheng, KC_ShuLiang = pd.PD_ShuLiang } });
-                return 1 + n;
+                int n = Store.Exec("UPDATE g_shangpin SET SP_KuCun = @p2 WHERE JD_ID = @p0 AND SP_ID = @p1", pd.JD_ID, pd.SP_ID, pd.PD_ShuLiang);
+                if (n > 0) Store.Touch(typeof(g_shangpin), pd.JD_ID);
+                return 1 + Store.AddAll(new[] { new kc_mingxi { JD_ID = pd.JD_ID, SP_ID = pd.SP_ID, SP_MingCheng = pd.SP_MingCheng,
+                    KCMX_ShuLiang = pd.PD_ShuLiang - pd.PD_ZhangMianShuLiang, KCMX_KuCun = pd.PD_ShuLiang, KCMX_ShiJian = pd.PD_ShiJian } });
             });
-            On("Other_management.GetStockControlInfo", c => Store.Json<kc_mingxi>("JD_ID = @p0 ORDER BY SP_ID", c.I("hotelID")));
+            // The stock of each goods, as its latest ledger row would show it.
+            On("Other_management.GetStockControlInfo", c => JsonConvert.SerializeObject(Store.Read<kc_mingxi>(
+                "SELECT JD_ID, SP_ID, SP_MingCheng, SP_KuCun AS KCMX_KuCun FROM g_shangpin WHERE JD_ID = @p0 ORDER BY SP_ID", c.I("hotelID"))));
 
             // T3 night audit
             On("Other_management.GetBaseInfo", c => Report("SELECT (SELECT COUNT(*) FROM g_fangjian WHERE JD_ID = @p0) AS FangJianShu,"

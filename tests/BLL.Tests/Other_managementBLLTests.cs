@@ -73,16 +73,18 @@ namespace BLL.Tests
         [Fact]
         public void T2_StockCheck_StoresTheBookCountAndSetsTheStock()
         {
-            fx.Store.Add(new kc_mingxi { JD_ID = 701, SP_ID = 1, SP_MingCheng = "tea", KC_ShuLiang = 10 });
+            g_shangpin tea = new g_shangpin { JD_ID = 701, SP_MingCheng = "tea", SP_KuCun = 10 }, cola = new g_shangpin { JD_ID = 701, SP_MingCheng = "cola" };
+            fx.Store.Add(tea);
+            fx.Store.Add(cola);
             Other_managementBLL bll = new Other_managementBLL();
-            Assert.Equal(2, bll.ExecuteCheckStockControl(new kc_pandian { JD_ID = 701, SP_ID = 1, SP_MingCheng = "tea", PD_ShuLiang = 8, PD_ShiJian = Mar1 }));
-            Assert.Equal(2, bll.ExecuteCheckStockControl(new kc_pandian { JD_ID = 701, SP_ID = 2, SP_MingCheng = "cola", PD_ShuLiang = 5, PD_ShiJian = Mar1.AddDays(1) }));
+            Assert.Equal(2, bll.ExecuteCheckStockControl(new kc_pandian { JD_ID = 701, SP_ID = tea.SP_ID, SP_MingCheng = "tea", PD_ShuLiang = 8, PD_ShiJian = Mar1 }));
+            Assert.Equal(2, bll.ExecuteCheckStockControl(new kc_pandian { JD_ID = 701, SP_ID = cola.SP_ID, SP_MingCheng = "cola", PD_ShuLiang = 5, PD_ShiJian = Mar1.AddDays(1) }));
 
             List<kc_pandian> checks = bll.GetCheckStockControlInfo(701);
             Assert.Equal(new[] { 10, 0 }, checks.Select(k => k.PD_ZhangMianShuLiang));
             Assert.Equal(new[] { 8, 5 }, checks.Select(k => k.PD_ShuLiang));
             Assert.Equal(new[] { "2024-03-02", "2024-03-01" }, bll.GetCheckStockControlDate(701).Select().Select(r => r["PD_RiQi"]));
-            Assert.Equal(new[] { 8, 5 }, bll.GetStockControlInfo(701).Select(k => k.KC_ShuLiang));
+            Assert.Equal(new[] { 8, 5 }, bll.GetStockControlInfo(701).Select(k => k.KCMX_KuCun));
         }
 
         [Fact]
