@@ -13,5 +13,6 @@ namespace hotel.Model
         public DateTime? JZ_ShiJian { get; set; }
         public string JZ_CaoZuoRen { get; set; }
         public string JZ_BeiZhu { get; set; }
+        public string ZD_LianDanBianHao { get; set; }
     }
 }

@@ -20,5 +20,6 @@ namespace hotel.Model
         public bool FFZD_ShiFouYouXiao { get; set; }
         public bool FFZD_ShiFouJieZhang { get; set; }
         public string FFZD_BeiZhu { get; set; }
+        public string ZD_LianDanBianHao { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace hotel.Model
         public string HY_DengLuMiMa { get; set; }
         public int ZW_ID { get; set; }
         public int BM_ID { get; set; }
+        public decimal HY_DanBaoEDu { get; set; }
     }
 }

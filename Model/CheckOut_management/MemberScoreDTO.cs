@@ -2,5 +2,6 @@ namespace hotel.Model.CheckOut_management
 {
     public class MemberScoreDTO
     {
+        public decimal JF_JinE { get; set; }
     }
 }
