@@ -25,5 +25,6 @@ namespace hotel.Model
         public string FFZD_CaoZuoRen { get; set; }
         public string FFZD_LaiYuan { get; set; }
         public string FFZD_LaiYuanMingCheng { get; set; }
+        public string ZD_LianDanBianHao { get; set; }
     }
 }

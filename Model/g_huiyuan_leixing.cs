@@ -6,5 +6,6 @@ namespace hotel.Model
         public int JD_ID { get; set; }
         public string HYLX_MingCheng { get; set; }
         public decimal HYLX_ZheKou { get; set; }
+        public decimal HYLX_JiFenBiLi { get; set; }
     }
 }
