@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using hotel.Model;
 using hotel.Model.CheckOut_management;
 using Newtonsoft.Json;
@@ -26,16 +25,6 @@ namespace HotelServer
             string inUnion = "ZD_DanJuBianHao IN (SELECT ZD_DanJuBianHao FROM " + ff + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1)";
             string[] queryCols = { "JZ_ShiJian", "FFZD_DATE", "FJ_MingCheng", "KH_XingMing", "ZD_DanJuBianHao", "ZD_LianDanBianHao", "JZ_CaoZuoRen", "DSF_MingCheng" };
 
-            // Store.Add gives (and sets as the key) the id of a heartbeat row it inserts after the row,
-            // on a table's first write for a hotel: the key is set again here.
-            int Put<T>(T row)
-            {
-                PropertyInfo key = Store.Columns(typeof(T))[0];
-                int given = Convert.ToInt32(key.GetValue(row));
-                Store.Add(row);
-                key.SetValue(row, given != 0 ? given : Convert.ToInt32(Store.Scalar("SELECT MAX(" + key.Name + ") FROM " + Store.Table(typeof(T)))));
-                return (int)key.GetValue(row);
-            }
             string Js(string sql, params object[] args) => JsonConvert.SerializeObject(Store.Query(sql, args));
             string In(int first, int count) => "(" + string.Join(", ", Enumerable.Range(first, count).Select(i => "@p" + i)) + ")";
             object Blank(string s) => string.IsNullOrEmpty(s) ? null : s;
@@ -58,7 +47,7 @@ namespace HotelServer
                 j.JZ_ZhuangTai = state;
                 j.JZ_ShiJian = j.JZ_ShiJian ?? DateTime.Now;
                 j.JZ_BeiZhu = note ?? j.JZ_BeiZhu;
-                Put(j);
+                Store.Add(j);
                 foreach (CheckOutBillDTO b in c.Rows<CheckOutBillDTO>("billInfo") ?? new List<CheckOutBillDTO>())
                 {
                     Upd<a_zhangdan_fangfei>(j.JD_ID, "FFZD_ShiFouJieZhang = 1", "JD_ID = @p0 AND ZD_DanJuBianHao = @p1", j.JD_ID, b.ZD_DanJuBianHao);
@@ -108,7 +97,7 @@ namespace HotelServer
                 j.JZ_ID = 0;
                 j.JZ_ZhuangTai = 1;
                 j.JZ_ShiJian = j.JZ_ShiJian ?? DateTime.Now;
-                Put(j);
+                Store.Add(j);
                 Points(c, j.JD_ID);
                 return j.JZ_ID;
             }
@@ -241,13 +230,13 @@ namespace HotelServer
 
             // Third-party payers, their details and money rows.
             On("CheckOut_management.DSF_Get", c => Store.Json<g_disanfang>(c.S("strWhere")));
-            On("CheckOut_management.DSF_AddOne", c => Put(c.One<g_disanfang>("model")));
+            On("CheckOut_management.DSF_AddOne", c => Store.Add(c.One<g_disanfang>("model")));
             On("CheckOut_management.DSF_ModifyOne", c => Store.Save(c.One<g_disanfang>("model")));
             On("CheckOut_management.DSF_Detail_Get", c => Store.Json<g_disanfang_detail>(c.S("strWhere")));
-            On("CheckOut_management.DSF_Detail_AddOne", c => Put(c.One<g_disanfang_detail>("model")));
+            On("CheckOut_management.DSF_Detail_AddOne", c => Store.Add(c.One<g_disanfang_detail>("model")));
             On("CheckOut_management.DSF_Detail_ModifyOne", c => Store.Save(c.One<g_disanfang_detail>("model")));
             On("CheckOut_management.DSF_Money_Get", c => Store.Json<g_disanfang_money>(c.S("strWhere")));
-            On("CheckOut_management.DSF_Money_AddOne", c => Put(Entry(c.One<g_disanfang_money>("model"))));
+            On("CheckOut_management.DSF_Money_AddOne", c => Store.Add(Entry(c.One<g_disanfang_money>("model"))));
             On("CheckOut_management.DSF_Money_AddMulit", c => Store.AddAll((c.Rows<g_disanfang_money>("model") ?? new List<g_disanfang_money>()).Select(Entry).ToList()));
         }
     }
