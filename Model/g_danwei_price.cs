@@ -7,5 +7,8 @@ namespace hotel.Model
         public string FFJG_nianyue { get; set; }
         public DateTime? FJJG_XiuGaiRiQi { get; set; }
         public int g_danwei_Id { get; set; }
+        public int DWJG_ID { get; set; }
+        public int JD_ID { get; set; }
+        public string FFJG_DataJson { get; set; }
     }
 }
