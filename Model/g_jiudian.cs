@@ -10,5 +10,6 @@ namespace hotel.Model
         public int HT_ID { get; set; }
         public string JD_TuiFangShiJian { get; set; }
         public string JD_BeiZhu { get; set; }
+        public long JD_EbookingID { get; set; }
     }
 }
