@@ -8,5 +8,7 @@ namespace hotel.Model
         public string YD_DanJuBianHao { get; set; }
         public string YD_ZhongLei { get; set; }
         public string YDXX_ZhongLei { get; set; }
+        public string YDXX_EbookingCode { get; set; }
+        public string YDXX_OTACode { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace hotel.Model
         public DateTime FY_Date { get; set; }
         public string FY_NumStr { get; set; }
         public int FX_TotalNum { get; set; }
+        public int FY_KeYongShu { get; set; }
     }
 }
