@@ -58,7 +58,7 @@ namespace HotelServer
 
             // Staff: departments, duties (rights kept as a comma list on the duty), users with their base record.
             On("Hotel_set.Worker_GetAllDepartmentData", c => Store.Json<g_bumen>("JD_ID = @p0", c.I("hotelId")));
-            On("Hotel_set.Worker_InsertOneDepartment", c => New(c.One<g_bumen>("model")));
+            On("Hotel_set.Worker_InsertOneDepartment", c => Store.Add(c.One<g_bumen>("model")));
             On("Hotel_set.Worker_ModifyOneDepartment", c => Store.Save(c.One<g_bumen>("model")));
             On("Hotel_set.Worker_DeleteOneDepartment", c => Store.Delete<g_zhiwu>("JD_ID = @p0 AND ZW_ID = @p1", c.I("hotelid"), c.S("zw_id"))
                 + Store.Delete<g_bumen>("JD_ID = @p0 AND BM_ID = @p1", c.I("hotelid"), c.S("bm_id")));
@@ -68,7 +68,7 @@ namespace HotelServer
                 ZhiWu = z,
                 QuanXian = (z.ZW_QuanXian ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList()
             })));
-            On("Hotel_set.Worker_AddOneDutyAndRight", c => New(Duty(c)));
+            On("Hotel_set.Worker_AddOneDutyAndRight", c => Store.Add(Duty(c)));
             On("Hotel_set.Worker_UpdateOneDutyAndRight", c => Store.Save(Duty(c)));
             On("Hotel_set.Worker_GetAllLoginUAndBaseUser", c =>
             {
@@ -83,7 +83,7 @@ namespace HotelServer
             {
                 g_yonghu u = c.One<g_yonghu>("loginUser");
                 g_yonghu_xinxi x = c.One<g_yonghu_xinxi>("baseUser");
-                int id = New(u);
+                int id = Store.Add(u);
                 if (x != null)
                 {
                     x.HY_ID = id;
@@ -114,7 +114,7 @@ namespace HotelServer
             // Compensation items.
             On("Hotel_set.Compensation_GetAllCompensationOnlyName", c => JsonConvert.SerializeObject(Store.Read<CompensationModelOnlyName>(
                 "SELECT PCP_ID, PCP_MingCheng FROM " + Store.Table(typeof(g_peichangpin)) + " WHERE JD_ID = @p0", c.I("hotelId"))));
-            On("Hotel_set.AddOneCompensation", c => New(c.One<g_peichangpin>("model")));
+            On("Hotel_set.AddOneCompensation", c => Store.Add(c.One<g_peichangpin>("model")));
             On("Hotel_set.ModifyOneCompensation", c => Store.Save(c.One<g_peichangpin>("model")));
 
             // OTA suppliers and their monthly allotments.
@@ -122,47 +122,34 @@ namespace HotelServer
             On("Hotel_set.OTA_GetAllWhere", c => Store.Json<g_fangjian_gongying>(c.S("strWhere")));
             On("Hotel_set.OTA_GetMaxMonth", c => Store.Scalar("SELECT MAX(FJGY_NianYue) FROM " + Store.Table(typeof(g_fangjian_gongying))
                 + " WHERE JD_ID = @p0 AND GYS_ID = @p1", c.I("hotelId"), c.I("gys_id")) as string);
-            On("Hotel_set.OTA_AddOneOTA", c => New(c.One<g_fangjian_gongying>("model")));
+            On("Hotel_set.OTA_AddOneOTA", c => Store.Add(c.One<g_fangjian_gongying>("model")));
             On("Hotel_set.OTA_AddMulitOTA", c => Store.AddAll(c.Rows<g_fangjian_gongying>("lisAdd")) + Store.SaveAll(c.Rows<g_fangjian_gongying>("lisModify")));
             On("Hotel_set.OTA_UpdateOneOTA", c => Store.Save(c.One<g_fangjian_gongying>("model")));
 
             // Agreement units.
             On("Hotel_set.Department_GetAll", c => Store.Json<g_danwei>("JD_ID = @p0", c.I("hotelId")));
-            On("Hotel_set.Department_AddOneDepartment", c => New(c.One<g_danwei>("model")));
+            On("Hotel_set.Department_AddOneDepartment", c => Store.Add(c.One<g_danwei>("model")));
             On("Hotel_set.Department_UpdateOneDepartment", c => Store.Save(c.One<g_danwei>("model")));
 
             // OTA room prices and unit prices; the service stamps the modified date (UTC).
             On("Hotel_set.OTA_GetAllPrice", c => Store.Json<g_fangjianjiage>("JD_ID = @p0 AND GYS_ID = @p1", c.I("hotelId"), c.I("OTAid")));
             On("Hotel_set.OTA_GetPrices", c => Store.Json<g_fangjianjiage>("JD_ID = @p0", c.I("hotelId")));
-            On("Hotel_set.OTA_AddOneOTAPrice", c => New(Stamped(c.One<g_fangjianjiage>("model"))));
+            On("Hotel_set.OTA_AddOneOTAPrice", c => Store.Add(Stamped(c.One<g_fangjianjiage>("model"))));
             On("Hotel_set.OTA_UpdateOneOTAPrice", c => Store.Save(Stamped(c.One<g_fangjianjiage>("model"))));
             On("Hotel_set.Department_GetAllPrice", c => Store.Json<g_danwei_price>("JD_ID = @p0 AND g_danwei_Id = @p1", c.I("hotelId"), c.I("OTAid")));
             On("Hotel_set.Department_GetPrice", c => Store.Json<g_danwei_price>("JD_ID = @p0", c.I("hotelId")));
-            // g_danwei_price's first member (its store key) is the month, so its id DWJG_ID is kept here.
-            On("Hotel_set.Department_AddOneDepartmentPrice", c =>
-            {
-                g_danwei_price m = Stamped(c.One<g_danwei_price>("model"));
-                m.DWJG_ID = Convert.ToInt32(Store.Scalar("SELECT IFNULL(MAX(DWJG_ID), 0) + 1 FROM " + Store.Table(typeof(g_danwei_price))));
-                Store.Add(m);
-                return m.DWJG_ID;
-            });
-            On("Hotel_set.Department_UpdateOneDepartmentPrice", c =>
-            {
-                g_danwei_price m = Stamped(c.One<g_danwei_price>("model"));
-                int n = Store.Delete<g_danwei_price>("DWJG_ID = @p0", m.DWJG_ID);
-                if (n > 0) Store.Add(m);
-                return n;
-            });
+            On("Hotel_set.Department_AddOneDepartmentPrice", c => Store.Add(Stamped(c.One<g_danwei_price>("model"))));
+            On("Hotel_set.Department_UpdateOneDepartmentPrice", c => Store.Save(Stamped(c.One<g_danwei_price>("model"))));
 
             // Second-level suppliers, order sources, price types, locations, salespeople.
             On("Hotel_set.OTA_GetAllSecond", c => Store.Json<g_gongyingshang>(c.S("strWhere")));
-            On("Hotel_set.OTA_AddSencond", c => New(c.One<g_gongyingshang>("model")));
+            On("Hotel_set.OTA_AddSencond", c => Store.Add(c.One<g_gongyingshang>("model")));
             On("Hotel_set.OTA_UpdateSecond", c => Store.Save(c.One<g_gongyingshang>("model")));
             On("Hotel_set.OrderFrom_GetAll", c => Store.Json<g_yuding_laiyuan>("JD_ID = @p0", c.I("hotelId")));
-            On("Hotel_set.OrderFrom_AddOne", c => New(c.One<g_yuding_laiyuan>("model")));
+            On("Hotel_set.OrderFrom_AddOne", c => Store.Add(c.One<g_yuding_laiyuan>("model")));
             On("Hotel_set.OrderFrom_UpdateOne", c => Store.Save(c.One<g_yuding_laiyuan>("model")));
             On("Hotel_set.PT_GetPriceType", c => Store.Json<g_fangjia_leixing>(c.S("strWhere")));
-            On("Hotel_set.PT_AddPriceType", c => New(c.One<g_fangjia_leixing>("model")));
+            On("Hotel_set.PT_AddPriceType", c => Store.Add(c.One<g_fangjia_leixing>("model")));
             On("Hotel_set.PT_ModiyPriceType", c => Store.Save(c.One<g_fangjia_leixing>("model")));
             // fjlx_id is the price type (fang jia lei xing) that becomes its room type's default.
             On("Hotel_set.PT_SetDefaultPriceType", c =>
@@ -178,7 +165,7 @@ namespace HotelServer
             On("Hotel_set.YWY_AddYeWuYuan", c =>
             {
                 int id = 0;
-                foreach (g_yewuyuan r in c.Rows<g_yewuyuan>("lis")) id = New(r);
+                foreach (g_yewuyuan r in c.Rows<g_yewuyuan>("lis")) id = Store.Add(r);
                 return id;
             });
             On("Hotel_set.YWY_ModifyYeWuYuan", c => Store.SaveAll(c.Rows<g_yewuyuan>("lis")));
@@ -215,14 +202,6 @@ namespace HotelServer
             // WeChat goods orders.
             On("Hotel_set.WX_GoodsSendModify", c => Store.Save(c.One<wx_goodsend>("model")));
             On("Hotel_set.WX_GoodsPayModify", c => Store.Save(c.One<wx_goodspay>("model")));
-        }
-
-        /// <summary>Inserts a row and gives its new key. Store.Add reads last_insert_rowid after its heartbeat write,
-        /// which on a hotel's first write to a table inserts a heartbeat row, so the key is read back here.</summary>
-        private int New<T>(T row)
-        {
-            Store.Add(row);
-            return Convert.ToInt32(Store.Scalar("SELECT MAX(" + Store.Columns(typeof(T))[0].Name + ") FROM " + Store.Table(typeof(T))));
         }
 
         private static string FirstJson<T>(List<T> rows)

@@ -54,7 +54,7 @@ namespace HotelServer
                 OrderDTO o = c.One<OrderDTO>("ss");
                 if (o.FangJian != null) o.YuDing.YD_XiangQing = JsonConvert.SerializeObject(o.FangJian);
                 o.YuDing.YD_YaJin = OmDeposit(o);
-                return OmAdd(o.YuDing, o.YuDing.JD_ID);
+                return Store.Add(o.YuDing);
             });
             On("Order_management.ModifyOrderInfo", c =>
             {
@@ -121,7 +121,7 @@ namespace HotelServer
                     YD_RuZhuShiJian = d.YD_RuZhuShiJian, YD_LiDianShiJian = d.YD_LiDianShiJian, YD_YuDingZT = 2,
                     YD_XiangQing = JsonConvert.SerializeObject(lines.Select(l => new DTO_YD_XiangQing { F = l.FJLX_ID, Y = l.YD_FangJianShu })),
                 };
-                int id = OmAdd(b, b.JD_ID);
+                int id = Store.Add(b);
                 m.YDXX_ZhuangTai = 1;
                 m.YD_DanJuBianHao = b.YD_DanJuBianHao;
                 Store.Save(m);
@@ -144,7 +144,7 @@ namespace HotelServer
                 ScanCodeOrderDTO o = c.One<ScanCodeOrderDTO>("ss");
                 if (Store.Rows<PayerInfoDTO>("PayerID = @p0", o.PayerID).Count == 0) throw new InvalidOperationException("Unknown payer " + o.PayerID);
                 o.Amount = Store.Rows<g_fangjian_leixing>("FJLX_ID = @p0 AND JD_ID = @p1", o.FJLX_ID, o.JD_ID).Single().FJLX_JiaGe * o.RoomCount * (o.EndDate.Date - o.StartDate.Date).Days;
-                return OmAdd(o, o.JD_ID);
+                return Store.Add(o);
             });
             On("Order_management.QueryScanCodeOrderInfo", c => OmOne(Store.Rows<ScanCodeOrderDTO>("Code = @p0 AND PayerID = @p1 ORDER BY OrderID DESC", c.S("code"), c.L("payerID"))));
             On("Order_management.GetAllOrderInfo", c => Store.Json<ScanCodeOrderDTO>("ORDER BY OrderID"));
@@ -185,16 +185,6 @@ namespace HotelServer
         private static string OmColumn(string name)
         {
             return HotelServer.Store.Columns(typeof(a_yuding)).Single(p => p.Name == name).Name;
-        }
-
-        /// <summary>
-        /// Store.Add reads the new id after its heartbeat write, which inserts a heartbeat row on a
-        /// table's first write for a hotel and so gives that row's id; making the row first keeps the id right.
-        /// </summary>
-        private int OmAdd<T>(T row, int hotel)
-        {
-            Store.Touch(typeof(T), hotel);
-            return Store.Add(row);
         }
 
         private int OmSet<T>(string sets, string where, params object[] args)

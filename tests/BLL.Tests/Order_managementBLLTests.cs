@@ -23,10 +23,8 @@ namespace BLL.Tests
             this.fx = fx;
         }
 
-        // Store.Add reads the id after its heartbeat write: that row is made first.
         private T Add<T>(T row, int hotel)
         {
-            fx.Store.Touch(typeof(T), hotel);
             fx.Store.Add(row);
             return row;
         }

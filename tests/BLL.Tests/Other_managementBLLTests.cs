@@ -19,11 +19,9 @@ namespace BLL.Tests
             this.fx = fx;
         }
 
-        // Store.Add may give the id of the heartbeat row it writes, so the key is read back.
         private int Add<T>(T row)
         {
-            fx.Store.Add(row);
-            return Convert.ToInt32(fx.Store.Scalar("SELECT MAX(rowid) FROM " + fx.Store.Table(typeof(T))));
+            return fx.Store.Add(row);
         }
 
         private int Room(int hotel, string name, int? type = null)
