@@ -1013,7 +1013,7 @@ namespace BLL
         {
             try
             {
-                int result = checkOutService.DSF_Money_AddOne(null, JsonConvert.SerializeObject(model));
+                int result = checkOutService.DSF_Money_ModifyOne(null, JsonConvert.SerializeObject(model));
                 return result;
             }
             catch (Exception ex)

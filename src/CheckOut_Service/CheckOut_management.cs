@@ -131,6 +131,13 @@ namespace BLL.CheckOut_Service
             return (int)results[0];
         }
 
+        [SoapDocumentMethod("http://tempuri.org/DSF_Money_ModifyOne", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public int DSF_Money_ModifyOne(string verify, string model)
+        {
+            object[] results = this.Invoke("DSF_Money_ModifyOne", new object[] { verify, model });
+            return (int)results[0];
+        }
+
         [SoapDocumentMethod("http://tempuri.org/DSF_Money_Get", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
         public string DSF_Money_Get(string verify, string strWhere)
         {

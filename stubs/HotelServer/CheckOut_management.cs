@@ -116,7 +116,7 @@ namespace HotelServer
                     + (byText ? " AND " + col + " LIKE @p3" : "") + " ORDER BY JZ_ID",
                     c.I("hotelID"), Blank(c.S("startDate")), Blank(c.S("endDate")), "%" + text + "%");
             }
-            // A money row is a new ledger entry: adding never reuses the id it was given.
+            // A money row added now gets a new id and, when it has none, the time of adding.
             g_disanfang_money Entry(g_disanfang_money m)
             {
                 m.DSFM_ID = 0;
@@ -237,6 +237,7 @@ namespace HotelServer
             On("CheckOut_management.DSF_Detail_ModifyOne", c => Store.Save(c.One<g_disanfang_detail>("model")));
             On("CheckOut_management.DSF_Money_Get", c => Store.Json<g_disanfang_money>(c.S("strWhere")));
             On("CheckOut_management.DSF_Money_AddOne", c => Store.Add(Entry(c.One<g_disanfang_money>("model"))));
+            On("CheckOut_management.DSF_Money_ModifyOne", c => Store.Save(c.One<g_disanfang_money>("model")));
             On("CheckOut_management.DSF_Money_AddMulit", c => Store.AddAll((c.Rows<g_disanfang_money>("model") ?? new List<g_disanfang_money>()).Select(Entry).ToList()));
         }
     }

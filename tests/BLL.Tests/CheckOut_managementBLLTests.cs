@@ -221,11 +221,10 @@ namespace BLL.Tests
             Func<decimal, g_disanfang_money> money = m => new g_disanfang_money { JD_ID = 605, DSF_ID = id, DSFM_JinE = m };
             Assert.True(co.DSF_Money_AddOne(money(80m)) > 0);
             Assert.Equal(2, co.DSF_Money_AddMulit(new List<g_disanfang_money> { money(20m), money(5m) }));
-            // The BLL sends a modified money row through DSF_Money_AddOne: it becomes a new ledger entry.
             g_disanfang_money first = co.DSF_Money_Get("JD_ID = 605 ORDER BY DSFM_ID").First();
-            first.DSFM_JinE = -80m;
-            Assert.True(co.DSF_Money_ModifyOne(first) > first.DSFM_ID);
-            Assert.Equal(new[] { 80m, 20m, 5m, -80m }, co.DSF_Money_Get("JD_ID = 605 ORDER BY DSFM_ID").Select(m => m.DSFM_JinE));
+            first.DSFM_JinE = 75m;
+            Assert.Equal(1, co.DSF_Money_ModifyOne(first));
+            Assert.Equal(new[] { 75m, 20m, 5m }, co.DSF_Money_Get("JD_ID = 605 ORDER BY DSFM_ID").Select(m => m.DSFM_JinE));
         }
 
         [Fact]
