@@ -223,8 +223,7 @@ namespace HotelServer
             return m.ZhiWu;
         }
 
-        /// <summary>Fills each list member of T whose row type's table name passes the test with the hotel's rows
-        /// (a row type with no members yet has no table).</summary>
+        /// <summary>Fills each list member of T whose row type's table name passes the test with the hotel's rows.</summary>
         private T HotelLists<T>(int hotelId, Func<string, bool> take) where T : new()
         {
             T lists = new T();
@@ -232,7 +231,7 @@ namespace HotelServer
             foreach (PropertyInfo p in typeof(T).GetProperties())
             {
                 Type t = p.PropertyType.GetGenericArguments()[0];
-                if (take(t.Name) && Store.Columns(t).Length > 0)
+                if (take(t.Name))
                     p.SetValue(lists, rows.MakeGenericMethod(t).Invoke(this, new object[] { hotelId }));
             }
             return lists;
