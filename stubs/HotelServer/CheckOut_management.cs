@@ -76,15 +76,15 @@ namespace HotelServer
                 return j.JZ_ID;
             }
             // Marks charges paid and their on-tick settlements paid off; a payer's own charges get a
-            // payment row (a negative amount) when a note (the pay method) is given.
-            void Paid(int hotel, List<f_guazhang> open, string note)
+            // payment row (a negative amount) when a note (the pay method) is given, at the time given or now.
+            void Paid(int hotel, List<f_guazhang> open, string note, DateTime? time = null)
             {
                 foreach (f_guazhang g in open)
                 {
                     Upd<f_guazhang>(hotel, "GZ_ShiFouJieZhang = 1", "GZ_ID = @p0", g.GZ_ID);
                     Upd<a_jiezhang>(hotel, "JZ_ZhuangTai = 3", "JZ_ID = @p0 AND JZ_ZhuangTai = 2", g.JZ_ID);
                     if (note != null && g.DSF_ID != 0)
-                        Store.Add(new g_disanfang_money { JD_ID = hotel, DSF_ID = g.DSF_ID, ZD_LianDanBianHao = g.ZD_LianDanBianHao, DSFM_JinE = -g.GZ_JinE, DSFM_ShiJian = DateTime.Now, DSFM_BeiZhu = note });
+                        Store.Add(new g_disanfang_money { JD_ID = hotel, DSF_ID = g.DSF_ID, ZD_LianDanBianHao = g.ZD_LianDanBianHao, DSFM_JinE = -g.GZ_JinE, DSFM_ShiJian = time ?? DateTime.Now, DSFM_BeiZhu = note });
                 }
             }
             // Settles the open charges of a union bill in a new settlement; 0 when it has none.
@@ -93,7 +93,7 @@ namespace HotelServer
                 a_jiezhang j = c.One<a_jiezhang>("jiezhangInfo");
                 List<f_guazhang> open = Store.Rows<f_guazhang>("JD_ID = @p0 AND ZD_LianDanBianHao = @p1 AND GZ_ShiFouJieZhang = 0", j.JD_ID, j.ZD_LianDanBianHao);
                 if (open.Count == 0) return 0;
-                Paid(j.JD_ID, open, payerRows ? j.JZ_FuKuanFangShi ?? "" : null);
+                Paid(j.JD_ID, open, payerRows ? j.JZ_FuKuanFangShi ?? "" : null, j.JZ_ShiJian);
                 j.JZ_ID = 0;
                 j.JZ_ZhuangTai = 1;
                 j.JZ_ShiJian = j.JZ_ShiJian ?? DateTime.Now;
@@ -138,7 +138,7 @@ namespace HotelServer
             On("CheckOut_management.CheckOut_GetBillOfConsumption", c => Store.Json<a_zhangdan_xiaofei>("JD_ID = @p0 AND ZDXF_ShiFouJieZhang = 0 AND " + inUnion, c.I("hotelID"), c.S("unionBillCode")));
             On("CheckOut_management.GetDepositInfoByRoomName", c => Store.Json<f_yajin_mingxi>("JD_ID = @p0 AND ZD_DanJuBianHao IN (SELECT ZD_DanJuBianHao FROM " + zt
                 + " WHERE JD_ID = @p0 AND FJ_MingCheng = @p1 AND FJZT_ZhuangTai" + occupied + ")", c.I("hotelID"), c.S("roomName")));
-            On("CheckOut_management.GetOrderPayInfo", c => Js("SELECT y.YD_DanJuBianHao, y.YD_YuDingRen, y.YD_YaJin, IFNULL(SUM(m.YJ_JinE), 0) YJ_JinE, y.YD_YaJin + IFNULL(SUM(m.YJ_JinE), 0) YiFu FROM " + yd + " y "
+            On("CheckOut_management.GetOrderPayInfo", c => Js("SELECT y.YD_DanJuBianHao, y.YD_YuDingRen, y.YD_YaJin, IFNULL(SUM(m.YJ_JinE), 0) YJ_JinE, IFNULL(SUM(m.YJ_JinE), 0) YiFu FROM " + yd + " y "
                 + "LEFT JOIN " + yj + " m ON m.JD_ID = y.JD_ID AND m.ZD_DanJuBianHao = y.YD_DanJuBianHao WHERE y.JD_ID = @p0 AND y.YD_DanJuBianHao = @p1 GROUP BY y.YD_ID", c.I("hotelID"), c.S("billCode")));
             On("CheckOut_management.CheckOut_GetCheckInRoom", c => Js("SELECT FJ_ID, FJ_MingCheng, ZD_DanJuBianHao, FJZT_RuZhuShiJian, FJZT_LiDianShiJian FROM " + zt
                 + " WHERE JD_ID = @p0 AND FJZT_ZhuangTai" + occupied + " AND " + inUnion, c.I("hotelID"), c.S("unionBillCode")));

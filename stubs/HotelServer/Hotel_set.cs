@@ -108,12 +108,14 @@ namespace HotelServer
             On("Hotel_set.ModifyStockControl", c => stock(c.One<kc_mingxi>("ckmxString")));
             On("Hotel_set.KC_GetList", c => Store.Json<kc_mingxi>(c.S("strWhere")));
             // Goods sold outside a stay: the stock goes down by the count sold (first, so a wrong goods
-            // writes nothing), then the consumption bill, its settlement and the log row are written.
+            // writes nothing; the ledger row takes the sale's bill, goods name and time), then the
+            // consumption bill, its settlement and the log row are written.
             On("Hotel_set.KC_Modify_FeiRuZhu", c =>
             {
                 a_zhangdan_xiaofei xf = c.One<a_zhangdan_xiaofei>("xfModelStr");
                 DTO_ModifyXiaoFei_FeiRuZhu kc = c.One<DTO_ModifyXiaoFei_FeiRuZhu>("kcModelStr");
-                int n = kc == null ? 0 : stock(new kc_mingxi { JD_ID = kc.JD_ID, SP_ID = kc.SP_ID, KCMX_ShuLiang = -kc.KCMX_ShuLiang, ZD_DanJuBianHao = xf == null ? null : xf.ZD_DanJuBianHao });
+                int n = kc == null ? 0 : stock(new kc_mingxi { JD_ID = kc.JD_ID, SP_ID = kc.SP_ID, KCMX_ShuLiang = -kc.KCMX_ShuLiang,
+                    ZD_DanJuBianHao = xf?.ZD_DanJuBianHao, SP_MingCheng = xf?.SP_MingCheng, KCMX_ShiJian = xf?.ZDXF_ShiJian });
                 return n + Put(xf) + Put(c.One<a_jiezhang>("jzModelStr")) + Put(c.One<g_xitong_rizhi>("logModelStr"));
             });
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using hotel.Model;
 using hotel.Model.CheckOut_management;
+using hotel.Model.Order_management;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -65,8 +66,8 @@ namespace BLL.Tests
             Goods(600, "B600-2", 2, 1, 7m, true);
             fx.Store.Add(new f_yajin_mingxi { JD_ID = 600, ZD_DanJuBianHao = "B600-1", YJ_JinE = 500m });
             fx.Store.Add(new f_yajin_mingxi { JD_ID = 600, ZD_DanJuBianHao = "B600-2", YJ_JinE = 100m });
-            fx.Store.Add(new a_yuding { JD_ID = 600, YD_DanJuBianHao = "Y600", YD_YaJin = 50m });
-            fx.Store.Add(new f_yajin_mingxi { JD_ID = 600, ZD_DanJuBianHao = "Y600", YJ_JinE = 30m });
+            new Order_managementBLL().SaveOrder(new OrderDTO { YuDing = new a_yuding { JD_ID = 600, YD_DanJuBianHao = "Y600" },
+                YaJin = new List<f_yajin_mingxi> { new f_yajin_mingxi { YJ_JinE = 150m }, new f_yajin_mingxi { YJ_JinE = 50m } } });
             fx.Store.Add(new g_huiyuan { JD_ID = 600, KH_ID = 2, HY_KaHao = "C600" });
             CheckOut_managementBLL co = new CheckOut_managementBLL();
 
@@ -79,7 +80,7 @@ namespace BLL.Tests
             Assert.Equal(3, co.CheckOut_GetBillOfRoom(600, "U600").Rows.Count);
             Assert.Equal(30m, Rows(co.CheckOut_GetBillOfConsumption(600, "U600")).Sum(r => Num(r, "ZDXF_JinE")));
             Assert.Equal(500m, Num(co.GetDepositInfoByRoomName(600, "1101").Rows[0], "YJ_JinE"));
-            Assert.Equal(80m, Num(co.GetOrderPayInfo(600, "Y600").Rows[0], "YiFu"));
+            Assert.Equal(200m, Num(co.GetOrderPayInfo(600, "Y600").Rows[0], "YiFu"));
             Assert.Equal(new[] { "1101", "1102" }, Rows(co.CheckOut_GetCheckInRoom(600, "U600")).Select(r => (string)r["FJ_MingCheng"]).OrderBy(s => s));
             DataRow union = co.GetBillInfoByUnionBillCode(600, "U600").Rows[0];
             Assert.Equal(new[] { 2m, 700m, 37m, 600m }, Nums(union, "ZD_ShuLiang", "FangFei", "XiaoFei", "YaJin"));
@@ -165,12 +166,13 @@ namespace BLL.Tests
             Assert.Equal(100m, Num(co.GetDepositInfoByBillCode(603, "B603").Rows[0], "YJ_JinE"));
             Assert.Equal(250m, Num(co.GetBillInfoByBillCode("603", "B603", true).Rows[0], "YingShou"));
 
-            a_jiezhang pay = new a_jiezhang { JD_ID = 603, ZD_DanJuBianHao = "B603", ZD_LianDanBianHao = "U603", JZ_JinE = 220m, JZ_FuKuanFangShi = "bank" };
+            a_jiezhang pay = new a_jiezhang { JD_ID = 603, ZD_DanJuBianHao = "B603", ZD_LianDanBianHao = "U603", JZ_JinE = 220m, JZ_FuKuanFangShi = "bank", JZ_ShiJian = new DateTime(2024, 3, 11, 9, 0, 0) };
             int paid = co.CheckOutForOnTick_New(pay, false, 0, null);
             Assert.True(paid > tick);
             Assert.Equal(0, co.CheckOutForOnTick(pay, false, 0, null));
             Assert.Equal(1, co.CO_GetGuaZhang("JD_ID = 603 AND GZ_ShiFouJieZhang = 0").Rows.Count);
             Assert.Equal(new[] { 220m, -220m }, co.DSF_Money_Get("DSF_ID = " + acme.DSF_ID + " ORDER BY DSFM_ID").Select(m => m.DSFM_JinE));
+            Assert.Equal(new DateTime(2024, 3, 11, 9, 0, 0), co.DSF_Money_Get("DSF_ID = " + acme.DSF_ID + " AND DSFM_JinE < 0").Single().DSFM_ShiJian);
             Assert.Equal(3, fx.Store.Rows<a_jiezhang>("JZ_ID = @p0", tick).Single().JZ_ZhuangTai);
             Assert.True(co.CheckOutForOnTick(new a_jiezhang { JD_ID = 603, ZD_LianDanBianHao = "U603p", JZ_JinE = 120m }, false, 0, null) > paid);
             Assert.Null(co.DSF_Money_Get("ZD_LianDanBianHao = 'U603p'"));

@@ -177,7 +177,8 @@ namespace BLL.Tests
             Assert.Equal(1, bll.ModifyStockControl(new kc_mingxi { JD_ID = 457, SP_ID = beer.SP_ID, KCMX_ShuLiang = 5 }));
             Assert.Equal(15, bll.GetStockControlByGooodsId(457, beer.SP_ID).Single().KCMX_KuCun);
 
-            a_zhangdan_xiaofei xf = new a_zhangdan_xiaofei { JD_ID = 457, ZD_DanJuBianHao = "FRZ-457", SP_ID = beer.SP_ID, ZDXF_ShuLiang = 3, ZDXF_JinE = 24m };
+            a_zhangdan_xiaofei xf = new a_zhangdan_xiaofei { JD_ID = 457, ZD_DanJuBianHao = "FRZ-457", SP_ID = beer.SP_ID, SP_MingCheng = "beer", ZDXF_ShuLiang = 3, ZDXF_JinE = 24m,
+                ZDXF_ShiJian = new DateTime(2024, 3, 11, 20, 0, 0) };
             a_jiezhang jz = new a_jiezhang { JD_ID = 457, ZD_DanJuBianHao = "FRZ-457", JZ_JinE = 24m };
             g_xitong_rizhi log = new g_xitong_rizhi { JD_ID = 457, RZ_NeiRong = "3 beer sold" };
             Assert.Equal(4, bll.KC_Modify_FeiRuZhu(xf, jz, new DTO_ModifyXiaoFei_FeiRuZhu { JD_ID = 457, SP_ID = beer.SP_ID, KCMX_ShuLiang = 3 }, log));
@@ -185,6 +186,7 @@ namespace BLL.Tests
             Assert.Equal(new[] { 5, -3 }, ledger.Select(k => k.KCMX_ShuLiang));
             Assert.Equal(12, ledger[1].KCMX_KuCun);
             Assert.Equal("FRZ-457", ledger[1].ZD_DanJuBianHao);
+            Assert.Equal(new object[] { "beer", new DateTime(2024, 3, 11, 20, 0, 0) }, new object[] { ledger[1].SP_MingCheng, ledger[1].KCMX_ShiJian });
             Assert.Equal(24m, fx.Store.Rows<a_zhangdan_xiaofei>("JD_ID = 457").Single().ZDXF_JinE);
             Assert.Single(fx.Store.Rows<g_xitong_rizhi>("JD_ID = 457"));
 
