@@ -28,12 +28,6 @@ namespace HotelServer
             string Js(string sql, params object[] args) => JsonConvert.SerializeObject(Store.Query(sql, args));
             string In(int first, int count) => "(" + string.Join(", ", Enumerable.Range(first, count).Select(i => "@p" + i)) + ")";
             object Blank(string s) => string.IsNullOrEmpty(s) ? null : s;
-            int Upd<T>(int hotel, string set, string where, params object[] args)
-            {
-                int n = Store.Exec("UPDATE " + Store.Table(typeof(T)) + " SET " + set + " WHERE " + where, args);
-                if (n > 0) Store.Touch(typeof(T), hotel);
-                return n;
-            }
             // Room, consumption and deposit sums of each bill that matches the condition on its room bills f.
             string BillInfo(string cond) => "SELECT *, FangFei + XiaoFei - YaJin YingShou FROM (SELECT f.ZD_DanJuBianHao, f.ZD_LianDanBianHao, "
                 + "GROUP_CONCAT(DISTINCT f.FJ_MingCheng) FJ_MingCheng, GROUP_CONCAT(DISTINCT f.KH_XingMing) KH_XingMing, MIN(f.FFZD_DATE) FFZD_DATE, SUM(f.FFZD_JinE) FangFei, "
@@ -50,11 +44,11 @@ namespace HotelServer
                 Store.Add(j);
                 foreach (CheckOutBillDTO b in c.Rows<CheckOutBillDTO>("billInfo") ?? new List<CheckOutBillDTO>())
                 {
-                    Upd<a_zhangdan_fangfei>(j.JD_ID, "FFZD_ShiFouJieZhang = 1", "JD_ID = @p0 AND ZD_DanJuBianHao = @p1", j.JD_ID, b.ZD_DanJuBianHao);
-                    Upd<a_zhangdan_xiaofei>(j.JD_ID, "ZDXF_ShiFouJieZhang = 1", "JD_ID = @p0 AND ZD_DanJuBianHao = @p1", j.JD_ID, b.ZD_DanJuBianHao);
+                    Store.Update<a_zhangdan_fangfei>(j.JD_ID, "FFZD_ShiFouJieZhang = 1", "JD_ID = @p0 AND ZD_DanJuBianHao = @p1", j.JD_ID, b.ZD_DanJuBianHao);
+                    Store.Update<a_zhangdan_xiaofei>(j.JD_ID, "ZDXF_ShiFouJieZhang = 1", "JD_ID = @p0 AND ZD_DanJuBianHao = @p1", j.JD_ID, b.ZD_DanJuBianHao);
                 }
                 foreach (int room in c.Rows<int>("roomInfo") ?? new List<int>())
-                    Upd<g_fangjian_zhuangtai>(j.JD_ID, "FJZT_ZhuangTai = 4, KS_ID = 0, ZD_DanJuBianHao = NULL", "JD_ID = @p0 AND FJ_ID = @p1", j.JD_ID, room);
+                    Store.Update<g_fangjian_zhuangtai>(j.JD_ID, "FJZT_ZhuangTai = 4, KS_ID = 0, ZD_DanJuBianHao = NULL", "JD_ID = @p0 AND FJ_ID = @p1", j.JD_ID, room);
                 return j;
             }
             // A member earns the scored amounts times the score rate of the member's type.
@@ -62,7 +56,7 @@ namespace HotelServer
             {
                 if (!c.B("isMenber")) return;
                 decimal amount = (c.Rows<MemberScoreDTO>("scoreInfo") ?? new List<MemberScoreDTO>()).Sum(s => s.JF_JinE);
-                Upd<g_huiyuan>(hotel, "HY_JiFen = HY_JiFen + CAST(@p0 * IFNULL((SELECT t.HYLX_JiFenBiLi FROM " + hylx + " t WHERE t.HYLX_ID = "
+                Store.Update<g_huiyuan>(hotel, "HY_JiFen = HY_JiFen + CAST(@p0 * IFNULL((SELECT t.HYLX_JiFenBiLi FROM " + hylx + " t WHERE t.HYLX_ID = "
                     + hy + ".HYLX_ID), 0) AS INTEGER)", "HY_ID = @p1", amount, c.I("menberID"));
             }
             int Charge(Call c, g_disanfang payer, string note)
@@ -81,8 +75,8 @@ namespace HotelServer
             {
                 foreach (f_guazhang g in open)
                 {
-                    Upd<f_guazhang>(hotel, "GZ_ShiFouJieZhang = 1", "GZ_ID = @p0", g.GZ_ID);
-                    Upd<a_jiezhang>(hotel, "JZ_ZhuangTai = 3", "JZ_ID = @p0 AND JZ_ZhuangTai = 2", g.JZ_ID);
+                    Store.Update<f_guazhang>(hotel, "GZ_ShiFouJieZhang = 1", "GZ_ID = @p0", g.GZ_ID);
+                    Store.Update<a_jiezhang>(hotel, "JZ_ZhuangTai = 3", "JZ_ID = @p0 AND JZ_ZhuangTai = 2", g.JZ_ID);
                     if (note != null && g.DSF_ID != 0)
                         Store.Add(new g_disanfang_money { JD_ID = hotel, DSF_ID = g.DSF_ID, ZD_LianDanBianHao = g.ZD_LianDanBianHao, DSFM_JinE = -g.GZ_JinE, DSFM_ShiJian = time ?? DateTime.Now, DSFM_BeiZhu = note });
                 }
@@ -192,7 +186,7 @@ namespace HotelServer
                 List<a_zhangdan_xiaofei> list = c.Rows<a_zhangdan_xiaofei>("listInfo") ?? new List<a_zhangdan_xiaofei>();
                 if (c.B("typeOfGoods"))
                     foreach (a_zhangdan_xiaofei x in list)
-                        Upd<g_shangpin>(x.JD_ID, "SP_KuCun = SP_KuCun - @p0", "JD_ID = @p1 AND SP_ID = @p2", x.ZDXF_ShuLiang, x.JD_ID, x.SP_ID);
+                        Store.Update<g_shangpin>(x.JD_ID, "SP_KuCun = SP_KuCun - @p0", "JD_ID = @p1 AND SP_ID = @p2", x.ZDXF_ShuLiang, x.JD_ID, x.SP_ID);
                 return Store.AddAll(list);
             });
             On("CheckOut_management.GetDepositInfoByBillCode", c => Store.Json<f_yajin_mingxi>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 ORDER BY YJ_ID", c.I("hotelID"), c.S("billCode")));

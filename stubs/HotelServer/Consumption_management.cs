@@ -41,10 +41,7 @@ namespace HotelServer
             });
             // Takes a count of goods out of stock (a negative count puts it back).
             Action<int, string, object, int> stock = (hotelId, column, value, count) =>
-            {
-                if (Store.Exec("UPDATE " + Store.Table(typeof(g_shangpin)) + " SET SP_KuCun = SP_KuCun - @p0 WHERE JD_ID = @p1 AND " + column + " = @p2", count, hotelId, value) > 0)
-                    Store.Touch(typeof(g_shangpin), hotelId);
-            };
+                Store.Update<g_shangpin>(hotelId, "SP_KuCun = SP_KuCun - @p0", "JD_ID = @p1 AND " + column + " = @p2", count, hotelId, value);
             // Consumption (or compensation) rows by room name and customer, the customer read from the bill's room bills.
             Func<Call, bool, string> queryXF = (c, peiChang) => JsonConvert.SerializeObject(Store.Query(
                 "SELECT * FROM (SELECT x.*, (SELECT f.KH_XingMing FROM " + ff + " f WHERE f.JD_ID = x.JD_ID AND f.ZD_DanJuBianHao = x.ZD_DanJuBianHao LIMIT 1) AS KH_XingMing FROM "

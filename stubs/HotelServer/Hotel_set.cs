@@ -11,13 +11,6 @@ namespace HotelServer
     {
         private void RegisterHotelSet()
         {
-            // An update by the caller's or the stand-in's where-text; raises the table's change version.
-            int Update<T>(string set, string where, params object[] args)
-            {
-                int n = Store.Exec("UPDATE " + Store.Table(typeof(T)) + " SET " + set + Store.Where(where), args);
-                if (n > 0) Store.Touch(typeof(T), null);
-                return n;
-            }
             // Writes one row given as JSON: updates it by its key, or adds it when no row has that key.
             int Put<T>(T row)
             {
@@ -31,7 +24,7 @@ namespace HotelServer
             // Rooms: DeleteRoom only marks them invalid; the list carries type, bed type and state.
             On("Hotel_set.Set_room_AddRoom", c => Store.Add(c.One<g_fangjian>("listRoom")));
             On("Hotel_set.Set_room_UpdateRoom", c => Store.Save(c.One<g_fangjian>("listRoom")));
-            On("Hotel_set.Set_room_DeleteRoom", c => Update<g_fangjian>("FJ_ShiFouYouXiao = 0", c.S("strWhere")));
+            On("Hotel_set.Set_room_DeleteRoom", c => Store.Update<g_fangjian>(null, "FJ_ShiFouYouXiao = 0", c.S("strWhere")));
             On("Hotel_set.Set_room_DeleteOneRoomPhycial", c => Store.Delete<g_fangjian>(c.S("strWhere")));
             On("Hotel_set.Set_room_DeleteRoomAndRoomState", c => Store.Delete<g_fangjian>("JD_ID = @p0 AND FJ_ID = @p1", c.I("hotelid"), c.I("roomId"))
                 + Store.Delete<g_fangjian_zhuangtai>("JD_ID = @p0 AND FJ_ID = @p1", c.I("hotelid"), c.I("roomId")));
@@ -50,7 +43,7 @@ namespace HotelServer
             On("Hotel_set.SetRoom_UpdateOneRoomState", c =>
             {
                 g_fangjian r = c.One<g_fangjian>("Roommodel");
-                return Update<g_fangjian_zhuangtai>("FJ_MingCheng = @p0", "JD_ID = @p1 AND FJ_ID = @p2", r.FJ_MingCheng, r.JD_ID, r.FJ_ID);
+                return Store.Update<g_fangjian_zhuangtai>(null, "FJ_MingCheng = @p0", "JD_ID = @p1 AND FJ_ID = @p2", r.FJ_MingCheng, r.JD_ID, r.FJ_ID);
             });
             On("Hotel_set.Set_room_DeleteOneRoomStatePhycial", c => Store.Delete<g_fangjian_zhuangtai>(c.S("strWhere")));
 
@@ -59,7 +52,7 @@ namespace HotelServer
             On("Hotel_set.Set_room_UpdateOneHourRoomPrice", c =>
             {
                 clockroom m = c.One<clockroom>("model");
-                return Update<clockroom>("hours = @p0, price = @p1, addprice = @p2", "hotelid = @p3 AND roomid = @p4", m.hours, m.price, m.addprice, m.hotelid, m.roomid);
+                return Store.Update<clockroom>(null, "hours = @p0, price = @p1, addprice = @p2", "hotelid = @p3 AND roomid = @p4", m.hours, m.price, m.addprice, m.hotelid, m.roomid);
             });
             On("Hotel_set.Set_room_GetOneHourRoomPrice", c => Store.Json<clockroom>("hotelid = @p0 AND roomid = @p1", c.I("hotelId"), c.I("roomTypeId")));
             On("Hotel_set.Set_room_GetAllHourRoom", c => Store.Json<clockroom>("hotelid = @p0", c.I("hotelId")));
@@ -69,7 +62,7 @@ namespace HotelServer
             On("Hotel_set.Set_room_GetBedTypeIdAndName", c => Store.Json<g_chuangxing>("JD_ID = @p0 AND CX_ShiFouYouXiao = 1", c.I("hotelId")));
             On("Hotel_set.AddBedType", c => Store.Add(new g_chuangxing { JD_ID = c.I("hotelid"), CX_MingCheng = c.S("name"), CX_GuiGe = c.S("guige"), CX_ShiFouYouXiao = true }) > 0);
             On("Hotel_set.BedTypelist", c => Store.Json<g_chuangxing>("JD_ID = @p0", c.I("hotelid")));
-            On("Hotel_set.fixbedtype", c => Update<g_chuangxing>("CX_MingCheng = @p0, CX_GuiGe = @p1, CX_ShiFouYouXiao = @p2", "CX_ID = @p3 AND JD_ID = @p4",
+            On("Hotel_set.fixbedtype", c => Store.Update<g_chuangxing>(null, "CX_MingCheng = @p0, CX_GuiGe = @p1, CX_ShiFouYouXiao = @p2", "CX_ID = @p3 AND JD_ID = @p4",
                 c.S("btname"), c.S("guige"), c.I("shifouyouxiao") != 0, c.I("cx_id"), c.I("hotelid")) > 0);
 
             // Member types and their discounts.
@@ -97,7 +90,7 @@ namespace HotelServer
             // Stock: a change moves the goods' stock by its count; its ledger row keeps the stock after it.
             Func<kc_mingxi, int> stock = k =>
             {
-                int n = Update<g_shangpin>("SP_KuCun = SP_KuCun + @p0", "SP_ID = @p1 AND JD_ID = @p2", k.KCMX_ShuLiang, k.SP_ID, k.JD_ID);
+                int n = Store.Update<g_shangpin>(null, "SP_KuCun = SP_KuCun + @p0", "SP_ID = @p1 AND JD_ID = @p2", k.KCMX_ShuLiang, k.SP_ID, k.JD_ID);
                 if (n == 0) throw new ArgumentException("No goods " + k.SP_ID + " in hotel " + k.JD_ID);
                 k.KCMX_KuCun = Convert.ToInt32(Store.Scalar("SELECT SP_KuCun FROM " + Store.Table(typeof(g_shangpin)) + " WHERE SP_ID = @p0", k.SP_ID));
                 k.KCMX_ShiJian = k.KCMX_ShiJian ?? DateTime.Now;

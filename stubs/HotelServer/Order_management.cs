@@ -72,9 +72,9 @@ namespace HotelServer
             On("Order_management.ModifyOrderRoomInfo", c =>
             {
                 OrderDTO o = c.One<OrderDTO>("ss");
-                return OmSet<a_yuding>("YD_XiangQing = @p0", "YD_ID = @p1", JsonConvert.SerializeObject(o.FangJian), o.YuDing.YD_ID);
+                return Store.Update<a_yuding>(null, "YD_XiangQing = @p0", "YD_ID = @p1", JsonConvert.SerializeObject(o.FangJian), o.YuDing.YD_ID);
             });
-            On("Order_management.ModifyOrder", c => OmSet<a_yuding>("YD_YuDingZT = @p0", "YD_ID = @p1", c.I("state"), c.One<YudingDTO>("ss").YD_ID));
+            On("Order_management.ModifyOrder", c => Store.Update<a_yuding>(null, "YD_YuDingZT = @p0", "YD_ID = @p1", c.I("state"), c.One<YudingDTO>("ss").YD_ID));
             On("Order_management.UpdateYD", c => Store.Save(c.One<a_yuding>("ydmodel")) > 0);
 
             // Order queries. flag, when given, is the booking state to list.
@@ -100,7 +100,7 @@ namespace HotelServer
 
             // Online booking: which room types the channels may sell.
             On("Order_management.PermitOnlineOrder", c => c.Rows<SetOnlineOrderDTO>("ss").Sum(s =>
-                OmSet<g_fangjian_leixing>("FJLX_KeYuDing = @p0", "FJLX_ID = @p1 AND JD_ID = @p2", s.FJLX_KeYuDing, s.FJLX_ID, s.JD_ID)));
+                Store.Update<g_fangjian_leixing>(null, "FJLX_KeYuDing = @p0", "FJLX_ID = @p1 AND JD_ID = @p2", s.FJLX_KeYuDing, s.FJLX_ID, s.JD_ID)));
 
             // OTA orders: channel order messages (state 0 waiting, 1 booked, 2 refused, 3 change refused).
             string byCodes = "JD_ID = @p0 AND YDXX_EbookingCode = @p1 AND (@p2 IS NULL OR YDXX_OTACode = @p2)";
@@ -128,8 +128,8 @@ namespace HotelServer
                 return id;
             });
             // A booking is refused while it waits unbooked; a change is refused on a booked message.
-            On("Order_management.RefuseOrder_OTA", c => OmSet<f_yuding_xiaoxi>("YDXX_ZhuangTai = 2", "YDXX_ID = @p0 AND YDXX_ZhuangTai = 0 AND YD_DanJuBianHao IS NULL", c.I("YDXX_ID")));
-            On("Order_management.RefuseModifyOrderRequest_OTA", c => OmSet<f_yuding_xiaoxi>("YDXX_ZhuangTai = 3", "YDXX_ID = @p0 AND YD_DanJuBianHao IS NOT NULL", c.I("YDXX_ID")));
+            On("Order_management.RefuseOrder_OTA", c => Store.Update<f_yuding_xiaoxi>(null, "YDXX_ZhuangTai = 2", "YDXX_ID = @p0 AND YDXX_ZhuangTai = 0 AND YD_DanJuBianHao IS NULL", c.I("YDXX_ID")));
+            On("Order_management.RefuseModifyOrderRequest_OTA", c => Store.Update<f_yuding_xiaoxi>(null, "YDXX_ZhuangTai = 3", "YDXX_ID = @p0 AND YD_DanJuBianHao IS NOT NULL", c.I("YDXX_ID")));
             // The channel hotel's room types are the online-bookable ones of the hotels it names.
             string online = " WHERE FJLX_KeYuDing = 1 AND FJLX_ShiFouYouXiao = 1 AND JD_ID IN (SELECT JD_ID FROM " + Store.Table(typeof(g_jiudian)) + " WHERE JD_EbookingID = @p0) ORDER BY FJLX_ID";
             On("Order_management.GetEbookingRoomTypeInfo", c => Store.Json<g_fangjian_leixing>(online, c.L("eb_hotel_id")));
@@ -185,13 +185,6 @@ namespace HotelServer
         private static string OmColumn(string name)
         {
             return HotelServer.Store.Columns(typeof(a_yuding)).Single(p => p.Name == name).Name;
-        }
-
-        private int OmSet<T>(string sets, string where, params object[] args)
-        {
-            int n = Store.Exec("UPDATE " + Store.Table(typeof(T)) + " SET " + sets + " WHERE " + where, args);
-            if (n > 0) Store.Touch(typeof(T), null);
-            return n;
         }
 
         private static string OmOne<T>(List<T> rows)

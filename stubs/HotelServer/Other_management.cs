@@ -54,8 +54,7 @@ namespace HotelServer
                 f_yajin_mingxi yj = c.One<f_yajin_mingxi>("requestJson");
                 if (c.B("isMenber")) yj.HY_ID = c.I("menberID");
                 Store.Add(yj);
-                int n = yj.HY_ID > 0 ? Store.Exec("UPDATE g_huiyuan SET HY_YuE = HY_YuE + @p0 WHERE HY_ID = @p1", yj.YJ_JinE, yj.HY_ID) : 0;
-                if (n > 0) Store.Touch(typeof(g_huiyuan), yj.JD_ID);
+                int n = yj.HY_ID > 0 ? Store.Update<g_huiyuan>(yj.JD_ID, "HY_YuE = HY_YuE + @p0", "HY_ID = @p1", yj.YJ_JinE, yj.HY_ID) : 0;
                 return 1 + n;
             });
             On("Other_management.ModifyDeposit", c => Store.Save(c.One<f_yajin_mingxi>("requestJson")));
@@ -68,8 +67,7 @@ namespace HotelServer
                 kc_pandian pd = c.One<kc_pandian>("requestJson");
                 pd.PD_ZhangMianShuLiang = Convert.ToInt32(Store.Scalar("SELECT IFNULL(MAX(SP_KuCun), 0) FROM g_shangpin WHERE JD_ID = @p0 AND SP_ID = @p1", pd.JD_ID, pd.SP_ID));
                 Store.Add(pd);
-                int n = Store.Exec("UPDATE g_shangpin SET SP_KuCun = @p2 WHERE JD_ID = @p0 AND SP_ID = @p1", pd.JD_ID, pd.SP_ID, pd.PD_ShuLiang);
-                if (n > 0) Store.Touch(typeof(g_shangpin), pd.JD_ID);
+                Store.Update<g_shangpin>(pd.JD_ID, "SP_KuCun = @p2", "JD_ID = @p0 AND SP_ID = @p1", pd.JD_ID, pd.SP_ID, pd.PD_ShuLiang);
                 return 1 + Store.AddAll(new[] { new kc_mingxi { JD_ID = pd.JD_ID, SP_ID = pd.SP_ID, SP_MingCheng = pd.SP_MingCheng,
                     KCMX_ShuLiang = pd.PD_ShuLiang - pd.PD_ZhangMianShuLiang, KCMX_KuCun = pd.PD_ShuLiang, KCMX_ShiJian = pd.PD_ShiJian } });
             });

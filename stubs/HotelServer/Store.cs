@@ -180,6 +180,14 @@ namespace HotelServer
             return n;
         }
 
+        /// <summary>Updates the rows a where-text finds; raises the table's change version, for one hotel or for all.</summary>
+        public int Update<T>(int? hotelId, string set, string where, params object[] args)
+        {
+            int n = Exec("UPDATE " + Table(typeof(T)) + " SET " + set + Where(where), args);
+            if (n > 0) Touch(typeof(T), hotelId);
+            return n;
+        }
+
         public int Delete<T>(string where, params object[] args)
         {
             lock (gate)

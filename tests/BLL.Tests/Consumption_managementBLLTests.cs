@@ -19,13 +19,6 @@ namespace BLL.Tests
             this.fx = fx;
         }
 
-        /// <summary>Stores a row and gives it with its new id.</summary>
-        private T Add<T>(T row, int hotelId)
-        {
-            fx.Store.Add(row);
-            return row;
-        }
-
         /// <summary>A room bill as check-in would have written it.</summary>
         private a_zhangdan_fangfei RoomBill(int hotelId, string bill, string room, string guest, DateTime day, decimal price, bool settled = false)
         {
@@ -34,7 +27,7 @@ namespace BLL.Tests
                 JD_ID = hotelId, ZD_DanJuBianHao = bill, FJ_ID = 70, FJ_MingCheng = room, KH_XingMing = guest, FFZD_DATE = day,
                 FFZD_FangJia = price, FFZD_ZheKou = 1, FFZD_JinE = price, FFZD_ZuFangLeiXing = "day", FFZD_ShiFouYouXiao = true, FFZD_ShiFouJieZhang = settled,
             };
-            return Add(ff, hotelId);
+            return fx.Add(ff);
         }
 
         private a_zhangdan_xiaofei Consumption(int hotelId, string bill, string room, int spId, string goods, int count, decimal price, bool compensation = false)
@@ -44,13 +37,13 @@ namespace BLL.Tests
                 JD_ID = hotelId, ZD_DanJuBianHao = bill, FJ_MingCheng = room, SP_ID = spId, SP_MingCheng = goods,
                 ZDXF_ShuLiang = count, ZDXF_DanJia = price, ZDXF_JinE = count * price, ZDXF_ShiJian = Day, ZDXF_ShiFouPeiChang = compensation,
             };
-            return Add(xf, hotelId);
+            return fx.Add(xf);
         }
 
         private g_shangpin Goods(int hotelId, string name, decimal price, int stock, bool valid = true)
         {
             g_shangpin sp = new g_shangpin { JD_ID = hotelId, SP_MingCheng = name, SP_DanJia = price, SP_KuCun = stock, SP_ShiFouYouXiao = valid };
-            return Add(sp, hotelId);
+            return fx.Add(sp);
         }
 
         private static decimal Dec(object v)

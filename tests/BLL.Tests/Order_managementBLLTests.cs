@@ -23,20 +23,14 @@ namespace BLL.Tests
             this.fx = fx;
         }
 
-        private T Add<T>(T row, int hotel)
-        {
-            fx.Store.Add(row);
-            return row;
-        }
-
         private g_fangjian_leixing RoomType(int hotel, string name, decimal price, bool online = false)
         {
-            return Add(new g_fangjian_leixing { JD_ID = hotel, FJLX_MingCheng = name, FJLX_JiaGe = price, FJLX_ShiFouYouXiao = true, FJLX_KeYuDing = online }, hotel);
+            return fx.Add(new g_fangjian_leixing { JD_ID = hotel, FJLX_MingCheng = name, FJLX_JiaGe = price, FJLX_ShiFouYouXiao = true, FJLX_KeYuDing = online });
         }
 
         private g_fangjian Room(g_fangjian_leixing t, string name)
         {
-            return Add(new g_fangjian { JD_ID = t.JD_ID, FJLX_ID = t.FJLX_ID, FJ_MingCheng = name, FJ_ShiFouYouXiao = true }, t.JD_ID);
+            return fx.Add(new g_fangjian { JD_ID = t.JD_ID, FJLX_ID = t.FJLX_ID, FJ_MingCheng = name, FJ_ShiFouYouXiao = true });
         }
 
         private static DTO_YD_XiangQing Line(g_fangjian_leixing t, int rooms, int checkedIn = 0)
@@ -183,7 +177,7 @@ namespace BLL.Tests
             fx.Store.Add(new g_jiudian { JD_ID = 554, JD_EbookingID = 880554 });
             g_fangjian_leixing std = RoomType(554, "Standard", 200m, true), suite = RoomType(554, "Suite", 500m, true);
             RoomType(554, "Staff", 0m);
-            f_yuding_xiaoxi[] m = new[] { "1", "2" }.Select(n => Add(new f_yuding_xiaoxi { JD_ID = 554, YDXX_EbookingCode = "EB554-" + n, YDXX_OTACode = "OTA-" + n }, 554)).ToArray();
+            f_yuding_xiaoxi[] m = new[] { "1", "2" }.Select(n => fx.Add(new f_yuding_xiaoxi { JD_ID = 554, YDXX_EbookingCode = "EB554-" + n, YDXX_OTACode = "OTA-" + n })).ToArray();
             Order_managementBLL bll = new Order_managementBLL();
 
             Assert.Equal(m[0].YDXX_ID, bll.GetOrderMessageByOrderBillCode(554, "EB554-1", "OTA-1").YDXX_ID);

@@ -19,21 +19,16 @@ namespace BLL.Tests
             this.fx = fx;
         }
 
-        private int Add<T>(T row)
-        {
-            return fx.Store.Add(row);
-        }
-
         private int Room(int hotel, string name, int? type = null)
         {
-            return Add(new g_fangjian { JD_ID = hotel, FJ_MingCheng = name, FJLX_ID = type });
+            return fx.Store.Add(new g_fangjian { JD_ID = hotel, FJ_MingCheng = name, FJLX_ID = type });
         }
 
         // A stay as check-in would leave it: the room's state and its first room charge.
         private int Stay(int hotel, int room, string name, string bill, string guest, decimal price, int state = 1)
         {
             Charge(hotel, room, name, bill, guest, Mar1, price);
-            return Add(new g_fangjian_zhuangtai { JD_ID = hotel, FJ_ID = room, FJ_MingCheng = name, ZD_DanJuBianHao = bill, KS_ID = 1, FJZT_ZhuangTai = state, FJZT_RuZhuShiJian = Mar1 });
+            return fx.Store.Add(new g_fangjian_zhuangtai { JD_ID = hotel, FJ_ID = room, FJ_MingCheng = name, ZD_DanJuBianHao = bill, KS_ID = 1, FJZT_ZhuangTai = state, FJZT_RuZhuShiJian = Mar1 });
         }
 
         private void Charge(int hotel, int room, string name, string bill, string guest, DateTime day, decimal price, string type = "day", bool settled = false)
@@ -56,7 +51,7 @@ namespace BLL.Tests
             Assert.Equal("Li", guest["KH_XingMing"]);
             Assert.Equal("B700", guest["ZD_DanJuBianHao"]);
 
-            int member = Add(new g_huiyuan { JD_ID = 700, HY_XingMing = "Li", HY_YuE = 10 });
+            int member = fx.Store.Add(new g_huiyuan { JD_ID = 700, HY_XingMing = "Li", HY_YuE = 10 });
             Assert.Equal(1, bll.SaveDeposit(new f_yajin_mingxi { JD_ID = 700, ZD_DanJuBianHao = "B700", FJ_MingCheng = "101", YJ_JinE = 200, YJ_ShiJian = Mar1 }, false, member));
             Assert.Equal(2, bll.SaveDeposit(new f_yajin_mingxi { JD_ID = 700, ZD_DanJuBianHao = "B700", FJ_MingCheng = "101", YJ_JinE = 50, YJ_ShiJian = Mar1 }, true, member));
             Assert.Equal(60m, fx.Store.Rows<g_huiyuan>("HY_ID = @p0", member).Single().HY_YuE);
@@ -114,7 +109,7 @@ namespace BLL.Tests
         [Fact]
         public void T4_Reports_ComputedFromTheHotelsRows()
         {
-            int std = Add(new g_fangjian_leixing { JD_ID = 703, FJLX_MingCheng = "standard" });
+            int std = fx.Store.Add(new g_fangjian_leixing { JD_ID = 703, FJLX_MingCheng = "standard" });
             int r1 = Room(703, "301", std), r2 = Room(703, "302", std), r3 = Room(703, "303");
             Room(703, "304");
             Stay(703, r1, "301", "U703", "Sun", 100);

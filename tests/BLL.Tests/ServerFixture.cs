@@ -29,6 +29,13 @@ namespace BLL.Tests
 
         public HotelServer.Store Store { get { return Server.Store; } }
 
+        /// <summary>Stores a row and gives it with its new id.</summary>
+        public T Add<T>(T row)
+        {
+            Store.Add(row);
+            return row;
+        }
+
         /// <summary>Points every web-service URL of BLL.Properties.Settings at one server.</summary>
         public static void PointAt(string baseUrl)
         {
