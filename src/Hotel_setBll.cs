@@ -1192,8 +1192,19 @@ namespace BLL
             {
                 // The hotel row is removed first and then inserted again from the given model.
                 // Only the insert's result is returned, and the delete's result is not checked.
+                // When that insert fails, the row as it was read before the delete goes back.
+                string old = HS.HotelSet_GetAllJiuDian(null, good.JD_ID);
                 HS.HotelSet_DeleteOneJiuDianPhycisly(null, good.JD_ID);
-                int result = HS.HotelSet_InsertOneJiuDian(null, JsonConvert.SerializeObject(good));
+                int result;
+                try
+                {
+                    result = HS.HotelSet_InsertOneJiuDian(null, JsonConvert.SerializeObject(good));
+                }
+                catch (Exception)
+                {
+                    HS.HotelSet_InsertOneJiuDian(null, old);
+                    throw;
+                }
                 return result;
             }
             catch (Exception ex)
@@ -1549,9 +1560,7 @@ namespace BLL
             catch (Exception ex)
             {
                 WebService_URLHelper.isComparedUrlSpeed = false;
-                // This method returns 0 on failure where its neighbours return -1. A 0 from the
-                // service and a failed call look the same.
-                return 0;
+                return -1;
             }
         }
 

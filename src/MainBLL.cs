@@ -466,17 +466,17 @@ namespace BLL
                         if (!zdff.FFZD_ShiFouYouXiao || zdff.FFZD_ShiFouJieZhang)//未被免单且未结账
                             continue;
                         // The charge must match a current room state on both FJ_ID and KS_ID.
-                        // Otherwise it is ignored.
-                        if (!lisZhuanTai.Exists(ssm => ssm.FJ_ID == zdff.FJ_ID && ssm.KS_ID == zdff.KS_ID))
+                        // Otherwise it is ignored, as it is when there are no room states.
+                        if (lisZhuanTai == null || !lisZhuanTai.Exists(ssm => ssm.FJ_ID == zdff.FJ_ID && ssm.KS_ID == zdff.KS_ID))
                             continue;
                         // When no settlement row exists the charge counts. When one exists, it
                         // counts only if its state is 1.
-                        hotel.Model.a_jiezhang jz = lisJieZhang.Where(ssm => ssm.ZD_DanJuBianHao == zdff.ZD_DanJuBianHao).FirstOrDefault();
+                        hotel.Model.a_jiezhang jz = lisJieZhang == null ? null : lisJieZhang.Where(ssm => ssm.ZD_DanJuBianHao == zdff.ZD_DanJuBianHao).FirstOrDefault();
                         if (jz != null && jz.JZ_ZhuangTai != 1)//房间存在的结账才入库
                             continue;
-                        // This reads the shared room cache directly, not a copy, and throws if
-                        // that cache is null. Any exception on this thread is not caught.
-                        hotel.Model.g_fangjian fj = hotel.Model.ListData.g_fangjians.Where(ssm => ssm.FJ_ID == zdff.FJ_ID).FirstOrDefault();
+                        // This reads the shared room cache directly, not a copy; a null cache finds
+                        // no room.
+                        hotel.Model.g_fangjian fj = hotel.Model.ListData.g_fangjians == null ? null : hotel.Model.ListData.g_fangjians.Where(ssm => ssm.FJ_ID == zdff.FJ_ID).FirstOrDefault();
                         if (fj != null)
                         {
                             hotel.Model.Order_management.FangYuanDTO dd = new hotel.Model.Order_management.FangYuanDTO();
@@ -498,7 +498,7 @@ namespace BLL
                         // type's total count in di.
                         if (zt.FJZT_ZhuangTai == 5 || zt.FJZT_ZhuangTai == 7 || zt.FJZT_ZhuangTai == 4)//不可用||停用||空房
                             continue;
-                        hotel.Model.g_fangjian fj = hotel.Model.ListData.g_fangjians.Where(ssm => ssm.FJ_ID == zt.FJ_ID).FirstOrDefault();
+                        hotel.Model.g_fangjian fj = hotel.Model.ListData.g_fangjians == null ? null : hotel.Model.ListData.g_fangjians.Where(ssm => ssm.FJ_ID == zt.FJ_ID).FirstOrDefault();
                         if (fj == null)
                             continue;
                         // FJLX_ID is nullable and .Value throws when it is empty.
@@ -642,7 +642,14 @@ namespace BLL
                 //同步到EBooking库存表操作
                 if (rtn > 0)
                 {
-                    int ddd2 = HS.SynPMSEbookingRoomNum_Universal(Newtonsoft.Json.JsonConvert.SerializeObject(lisAddPMS));
+                    try
+                    {
+                        int ddd2 = HS.SynPMSEbookingRoomNum_Universal(Newtonsoft.Json.JsonConvert.SerializeObject(lisAddPMS));
+                    }
+                    catch (Exception)
+                    {
+                        WebService_URLHelper.isComparedUrlSpeed = false;
+                    }
                 }
             });
             // This value never reflects the outcome of the background work.

@@ -692,10 +692,8 @@ namespace BLL
             string dt;
             try
             {
-                // The dates are sent with DateTime.ToString(), which uses the current culture. The
-                // same date can therefore reach the service as different text on machines with
-                // different regional settings, such as month/day versus day/month order.
-                dt = orderService.GetEnableOrderRoomInfo(null, hotelID, startDate.ToString(),endDate.ToString());
+                // The dates are sent in one fixed text form, whatever the machine's regional settings.
+                dt = orderService.GetEnableOrderRoomInfo(null, hotelID, startDate.ToString("yyyy-MM-dd HH:mm:ss"),endDate.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             catch (Exception ex)
             {
@@ -944,9 +942,8 @@ namespace BLL
             string dt;
             try
             {
-                // This call runs on whatever Url the client currently has, normally the
-                // fastest-URL host. The assignment that follows then re-selects that host whether
-                // or not it changed.
+                // The same temporary switch to the scan-order host as the other scan-code calls.
+                orderService.Url = Properties.Settings.Default.BLL_ScanOrderService_Order_management;
                 dt = orderService.GetAllOrderInfo();
                 WebService_URLHelper URLHelper = new WebService_URLHelper();
                 orderService.Url = URLHelper.WB_GetSpeedestUrl("Order_management.asmx");

@@ -384,9 +384,8 @@ namespace BLL
             catch (Exception)
             {
                 WebService_URLHelper.isComparedUrlSpeed = false;
-                // On failure this returns 0, not -1 like the other count and save methods, so a
-                // caller can't tell a failed call from a hotel with no rooms.
-                cnt = 0;
+                // On failure this returns -1 like the other count and save methods.
+                cnt = -1;
                 
             }
             return cnt;

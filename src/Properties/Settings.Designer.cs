@@ -115,7 +115,6 @@ namespace BLL.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://s2.scanorder.example/Order_management.asmx")]
         public string BLL_ScanOrderService_Order_management {
             get {

@@ -315,7 +315,7 @@ namespace BLL.Tests
                 Hotel_setBll bll = new Hotel_setBll();
                 Assert.Equal(-1, bll.SynPMSEbookingRoomType(new g_fangjian_leixing()));
                 Assert.Equal(-1L, bll.GetEbookingHotelID(500));
-                Assert.Equal(0, bll.Worker_DeleteOneDepartment(502, "1", "1"));
+                Assert.Equal(-1, bll.Worker_DeleteOneDepartment(502, "1", "1"));
                 Assert.Equal(-1, bll.YWY_AddYeWuYuan(new List<g_yewuyuan>()));
                 Assert.Null(bll.hotelCheckLogin(512, "h512", "pw"));
                 Assert.Null(bll.getHotelSetDTOCompress(null, 513));

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using hotel.Model;
 using hotel.Model.Order_management;
@@ -216,6 +217,39 @@ namespace BLL.Tests
             Assert.Equal(month(3, d => d == 3 ? 1 : d == 4 ? 0 : 3), channel[1].FY_NumStr);
             Assert.Equal(month(2, d => d == 3 ? 1 : 2), pms[6].FY_NumStr);
             Assert.Equal(pms[6].FY_NumStr, channel[6].FY_NumStr);
+        }
+
+        [Fact]
+        public void InventorySync_GoesOnWithNullCachesAndAFailedChannelCall()
+        {
+            DateTime month = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);
+            Func<int, bool> pmsStored = type => fx.Store.Rows<g_fangyuan>("JD_ID = 412 AND FX_ID = @p0", type).Count == 5;
+            WithHotel(412, () =>
+            {
+                // An open room bill while the room-state cache is null.
+                ListData.a_zhangdan_fangfeis.Add(new a_zhangdan_fangfei { FJ_ID = 4121, KS_ID = 1, FFZD_ShiFouYouXiao = true, FFZD_DATE = month });
+                ListData.g_fangjian_zhuangtais = null;
+                new MainBLL().Main_SynFangYuan_PMS_Universal(new List<int> { 91 }, 412);
+                Stopwatch clock = Stopwatch.StartNew();
+                while (!pmsStored(91) && clock.Elapsed.TotalSeconds < 20)
+                    Thread.Sleep(250);
+
+                // The bill's room state is there, the settlement and room caches are null and the channel's server is down.
+                ListData.g_fangjian_zhuangtais = new List<g_fangjian_zhuangtai> { new g_fangjian_zhuangtai { FJ_ID = 4121, KS_ID = 1, FJZT_ZhuangTai = 1 } };
+                ListData.a_jiezhangs = null;
+                ListData.g_fangjians = null;
+                MainBLL m = new MainBLL();
+                object hs = typeof(MainBLL).GetField("HS", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+                hs.GetType().GetProperty("Url").SetValue(hs, ServerFixture.DeadUrl + "Hotel_set.asmx");
+                m.Main_SynFangYuan_PMS_Universal(new List<int> { 92 }, 412);
+                clock.Restart();
+                while (!(pmsStored(92) && !WebService_URLHelper.isComparedUrlSpeed) && clock.Elapsed.TotalSeconds < 20)
+                    Thread.Sleep(250);
+            });
+            Assert.True(pmsStored(91));
+            Assert.True(pmsStored(92));
+            Assert.False(WebService_URLHelper.isComparedUrlSpeed);
+            Assert.Empty(fx.Store.Rows<g_fangyuan_ebooking>("JD_ID = 412 AND FX_ID = 92"));
         }
 
         [Fact]

@@ -256,10 +256,9 @@ namespace BLL.Tests
                 Assert.Null(bll.QueryPeyerInfoByCode("P555-A"));
                 Assert.Null(bll.GetAllPayerInfo());
                 Assert.Equal(-1, bll.SaveScanCodeOrderInfo(new ScanCodeOrderDTO()));
+                Assert.Null(bll.GetAllOrderInfo());
                 Assert.False(WebService_URLHelper.isComparedUrlSpeed);
                 Assert.Equal(normal, url());
-                // Listing scan-code orders uses the normal server.
-                Assert.NotNull(bll.GetAllOrderInfo());
             }
             finally
             {

@@ -243,7 +243,7 @@ namespace BLL.Tests
             fx.WithServerDown(() =>
             {
                 Other_managementBLL bll = new Other_managementBLL();
-                Assert.Equal(0, bll.GetAllRoomCount(700));
+                Assert.Equal(-1, bll.GetAllRoomCount(700));
                 Assert.Equal(-1, bll.SaveDeposit(new f_yajin_mingxi(), false, 0));
                 Assert.Equal(-1, bll.Other_ReCheckIn(new List<g_fangjian_zhuangtai> { new g_fangjian_zhuangtai() }, "x", false, null));
                 Assert.Null(bll.NightAuditorReport(700, "2024-03-01", "2024-03-01"));

@@ -32,6 +32,12 @@ namespace BLL.Tests
                 Assert.Equal(fx.BaseUrl + "Main.asmx", new WebService_URLHelper().WB_GetSpeedestUrl("Main.asmx"));
                 WebService_URLHelper.isComparedUrlSpeed = false;
                 Assert.Equal(other + "Main.asmx", new WebService_URLHelper().WB_GetSpeedestUrl("Main.asmx"));
+
+                // The scan-order host is no candidate: with every back-end server down, it is not chosen.
+                ServerFixture.PointAt(ServerFixture.DeadUrl);
+                settings["BLL_ScanOrderService_Order_management"] = fx.BaseUrl + "Order_management.asmx";
+                Assert.Equal(ServerFixture.DeadUrl + "Main.asmx", new WebService_URLHelper().WB_GetSpeedestUrl("Main.asmx"));
+                Assert.False(WebService_URLHelper.isComparedUrlSpeed);
             }
             finally
             {
