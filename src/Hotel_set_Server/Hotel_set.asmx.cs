@@ -52,7 +52,7 @@ namespace BLL.Hotel_set_Server
         {
             // With no subscriber the result is discarded silently, and so is any error or
             // cancellation. Subscribe before starting the call if failures must be noticed.
-            if (this.hl != null)
+            if (this.Set_room_DeleteOneRoomStatePhycialCompletedHandlers != null)
             {
                 // The base class always passes InvokeCompletedEventArgs to this callback, so the
                 // cast cannot fail for calls started above.
@@ -60,7 +60,7 @@ namespace BLL.Hotel_set_Server
                 // Results, Error, Cancelled and UserState are forwarded unchanged. When Error is
                 // set, the typed result is not valid, and reading it on the event args is expected
                 // to throw. Handlers should check Error and Cancelled first.
-                this.hl(this, new Set_room_DeleteOneRoomStatePhycialCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Set_room_DeleteOneRoomStatePhycialCompletedHandlers(this, new Set_room_DeleteOneRoomStatePhycialCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -93,10 +93,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnSetRoom_AddOneRoomStateOperationCompleted(object arg)
         {
-            if (this.hm != null)
+            if (this.SetRoom_AddOneRoomStateCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hm(this, new SetRoom_AddOneRoomStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetRoom_AddOneRoomStateCompletedHandlers(this, new SetRoom_AddOneRoomStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -125,10 +125,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnSetRoom_UpdateOneRoomStateOperationCompleted(object arg)
         {
-            if (this.hn != null)
+            if (this.SetRoom_UpdateOneRoomStateCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hn(this, new SetRoom_UpdateOneRoomStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetRoom_UpdateOneRoomStateCompletedHandlers(this, new SetRoom_UpdateOneRoomStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -159,10 +159,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_GetAllGoodsTypeOperationCompleted(object arg)
         {
-            if (this.ho != null)
+            if (this.GoodSet_GetAllGoodsTypeCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ho(this, new GoodSet_GetAllGoodsTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GoodSet_GetAllGoodsTypeCompletedHandlers(this, new GoodSet_GetAllGoodsTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -189,10 +189,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_InsertOneGoodsTypeOperationCompleted(object arg)
         {
-            if (this.hp != null)
+            if (this.GoodSet_InsertOneGoodsTypeCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hp(this, new GoodSet_InsertOneGoodsTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GoodSet_InsertOneGoodsTypeCompletedHandlers(this, new GoodSet_InsertOneGoodsTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -224,10 +224,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_UpdateOneGoodTypeOperationCompleted(object arg)
         {
-            if (this.hq != null)
+            if (this.GoodSet_UpdateOneGoodTypeCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hq(this, new GoodSet_UpdateOneGoodTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GoodSet_UpdateOneGoodTypeCompletedHandlers(this, new GoodSet_UpdateOneGoodTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -254,10 +254,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_GetAllGoodsDetailOperationCompleted(object arg)
         {
-            if (this.hr != null)
+            if (this.GoodSet_GetAllGoodsDetailCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hr(this, new GoodSet_GetAllGoodsDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GoodSet_GetAllGoodsDetailCompletedHandlers(this, new GoodSet_GetAllGoodsDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -286,10 +286,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_GetAllUnitOperationCompleted(object arg)
         {
-            if (this.ht != null)
+            if (this.GoodSet_GetAllUnitCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ht(this, new GoodSet_GetAllUnitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GoodSet_GetAllUnitCompletedHandlers(this, new GoodSet_GetAllUnitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -316,10 +316,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_InsertOneGoodOperationCompleted(object arg)
         {
-            if (this.hu != null)
+            if (this.GoodSet_InsertOneGoodCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hu(this, new GoodSet_InsertOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GoodSet_InsertOneGoodCompletedHandlers(this, new GoodSet_InsertOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -346,10 +346,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_ModifyOneGoodOperationCompleted(object arg)
         {
-            if (this.hv != null)
+            if (this.GoodSet_ModifyOneGoodCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hv(this, new GoodSet_ModifyOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GoodSet_ModifyOneGoodCompletedHandlers(this, new GoodSet_ModifyOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -376,10 +376,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGoodSet_DeleteOneGoodOperationCompleted(object arg)
         {
-            if (this.hw != null)
+            if (this.GoodSet_DeleteOneGoodCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hw(this, new GoodSet_DeleteOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GoodSet_DeleteOneGoodCompletedHandlers(this, new GoodSet_DeleteOneGoodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -409,10 +409,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnGetStockControlByGoodsIdOperationCompleted(object arg)
         {
-            if (this.hx != null)
+            if (this.GetStockControlByGoodsIdCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hx(this, new GetStockControlByGoodsIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetStockControlByGoodsIdCompletedHandlers(this, new GetStockControlByGoodsIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -441,10 +441,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnModifyStockControlOperationCompleted(object arg)
         {
-            if (this.hy != null)
+            if (this.ModifyStockControlCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.hy(this, new ModifyStockControlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ModifyStockControlCompletedHandlers(this, new ModifyStockControlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -473,12 +473,12 @@ namespace BLL.Hotel_set_Server
 
         private void OnKC_GetListOperationCompleted(object arg)
         {
-            if (this.hz != null)
+            if (this.KC_GetListCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
                 // The reply string is wrapped unchanged in the typed event args. Handlers must
                 // check Error before reading it.
-                this.hz(this, new KC_GetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.KC_GetListCompletedHandlers(this, new KC_GetListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -510,12 +510,12 @@ namespace BLL.Hotel_set_Server
 
         private void OnKC_Modify_FeiRuZhuOperationCompleted(object arg)
         {
-            if (this.ia != null)
+            if (this.KC_Modify_FeiRuZhuCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
                 // Handlers get the service's int through the typed args. A fault appears only in
                 // Error, never as a special return value.
-                this.ia(this, new KC_Modify_FeiRuZhuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.KC_Modify_FeiRuZhuCompletedHandlers(this, new KC_Modify_FeiRuZhuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -544,10 +544,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnHotelSet_JiuDianTable_GetAllOperationCompleted(object arg)
         {
-            if (this.ib != null)
+            if (this.HotelSet_JiuDianTable_GetAllCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ib(this, new HotelSet_JiuDianTable_GetAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.HotelSet_JiuDianTable_GetAllCompletedHandlers(this, new HotelSet_JiuDianTable_GetAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -576,10 +576,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnHotelSet_GetAllCityOperationCompleted(object arg)
         {
-            if (this.ic != null)
+            if (this.HotelSet_GetAllCityCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ic(this, new HotelSet_GetAllCityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.HotelSet_GetAllCityCompletedHandlers(this, new HotelSet_GetAllCityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -608,10 +608,10 @@ namespace BLL.Hotel_set_Server
 
         private void OnHotelSet_GetAllJiuDianOperationCompleted(object arg)
         {
-            if (this.ie != null)
+            if (this.HotelSet_GetAllJiuDianCompletedHandlers != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ie(this, new HotelSet_GetAllJiuDianCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.HotelSet_GetAllJiuDianCompletedHandlers(this, new HotelSet_GetAllJiuDianCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

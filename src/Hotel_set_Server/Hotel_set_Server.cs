@@ -51,133 +51,133 @@ namespace BLL.Hotel_set_Server {
         /// alone never starts a call.
         /// </summary>
         public event WX_InsertOneGoodsPayMsgCompletedEventHandler WX_InsertOneGoodsPayMsgCompleted {
-            add { CombineHandler(ref dj, value); }
-            remove { RemoveHandler(ref dj, value); }
+            add { CombineHandler(ref WX_InsertOneGoodsPayMsgCompletedHandlers, value); }
+            remove { RemoveHandler(ref WX_InsertOneGoodsPayMsgCompletedHandlers, value); }
         }
         
         public event WX_InsertOneGoodsSendCompletedEventHandler WX_InsertOneGoodsSendCompleted {
-            add { CombineHandler(ref dk, value); }
-            remove { RemoveHandler(ref dk, value); }
+            add { CombineHandler(ref WX_InsertOneGoodsSendCompletedHandlers, value); }
+            remove { RemoveHandler(ref WX_InsertOneGoodsSendCompletedHandlers, value); }
         }
         
         public event WX_GoodsSendModifyCompletedEventHandler WX_GoodsSendModifyCompleted {
-            add { CombineHandler(ref dl, value); }
-            remove { RemoveHandler(ref dl, value); }
+            add { CombineHandler(ref WX_GoodsSendModifyCompletedHandlers, value); }
+            remove { RemoveHandler(ref WX_GoodsSendModifyCompletedHandlers, value); }
         }
         
         public event WX_GoodsPayModifyCompletedEventHandler WX_GoodsPayModifyCompleted {
-            add { CombineHandler(ref dm, value); }
-            remove { RemoveHandler(ref dm, value); }
+            add { CombineHandler(ref WX_GoodsPayModifyCompletedHandlers, value); }
+            remove { RemoveHandler(ref WX_GoodsPayModifyCompletedHandlers, value); }
         }
         
         public event Worker_GetAllDutyCompletedEventHandler Worker_GetAllDutyCompleted {
-            add { CombineHandler(ref dn, value); }
-            remove { RemoveHandler(ref dn, value); }
+            add { CombineHandler(ref Worker_GetAllDutyCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_GetAllDutyCompletedHandlers, value); }
         }
         
         public event Worker_InsertOneDepartmentCompletedEventHandler Worker_InsertOneDepartmentCompleted {
-            add { CombineHandler(ref dp, value); }
-            remove { RemoveHandler(ref dp, value); }
+            add { CombineHandler(ref Worker_InsertOneDepartmentCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_InsertOneDepartmentCompletedHandlers, value); }
         }
         
         public event Worker_ModifyOneDepartmentCompletedEventHandler Worker_ModifyOneDepartmentCompleted {
-            add { CombineHandler(ref dq, value); }
-            remove { RemoveHandler(ref dq, value); }
+            add { CombineHandler(ref Worker_ModifyOneDepartmentCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_ModifyOneDepartmentCompletedHandlers, value); }
         }
         
         public event Worker_AddOneDutyAndRightCompletedEventHandler Worker_AddOneDutyAndRightCompleted {
-            add { CombineHandler(ref dr, value); }
-            remove { RemoveHandler(ref dr, value); }
+            add { CombineHandler(ref Worker_AddOneDutyAndRightCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_AddOneDutyAndRightCompletedHandlers, value); }
         }
         
         public event Worker_UpdateOneDutyAndRightCompletedEventHandler Worker_UpdateOneDutyAndRightCompleted {
-            add { CombineHandler(ref ds, value); }
-            remove { RemoveHandler(ref ds, value); }
+            add { CombineHandler(ref Worker_UpdateOneDutyAndRightCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_UpdateOneDutyAndRightCompletedHandlers, value); }
         }
         
         public event Worker_AddOneUserCompletedEventHandler Worker_AddOneUserCompleted {
-            add { CombineHandler(ref dt, value); }
-            remove { RemoveHandler(ref dt, value); }
+            add { CombineHandler(ref Worker_AddOneUserCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_AddOneUserCompletedHandlers, value); }
         }
         
         public event Worker_UpdateOneUserCompletedEventHandler Worker_UpdateOneUserCompleted {
-            add { CombineHandler(ref du, value); }
-            remove { RemoveHandler(ref du, value); }
+            add { CombineHandler(ref Worker_UpdateOneUserCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_UpdateOneUserCompletedHandlers, value); }
         }
         
         public event Worker_DeleteOneUserCompletedEventHandler Worker_DeleteOneUserCompleted {
-            add { CombineHandler(ref dv, value); }
-            remove { RemoveHandler(ref dv, value); }
+            add { CombineHandler(ref Worker_DeleteOneUserCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_DeleteOneUserCompletedHandlers, value); }
         }
         
         public event Worker_DeleteOneDepartmentCompletedEventHandler Worker_DeleteOneDepartmentCompleted {
-            add { CombineHandler(ref dw, value); }
-            remove { RemoveHandler(ref dw, value); }
+            add { CombineHandler(ref Worker_DeleteOneDepartmentCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_DeleteOneDepartmentCompletedHandlers, value); }
         }
         
         public event Worker_ModifyPWdCompletedEventHandler Worker_ModifyPWdCompleted {
-            add { CombineHandler(ref dx, value); }
-            remove { RemoveHandler(ref dx, value); }
+            add { CombineHandler(ref Worker_ModifyPWdCompletedHandlers, value); }
+            remove { RemoveHandler(ref Worker_ModifyPWdCompletedHandlers, value); }
         }
         
         public event Compensation_GetAllCompensationOnlyNameCompletedEventHandler Compensation_GetAllCompensationOnlyNameCompleted {
-            add { CombineHandler(ref dy, value); }
-            remove { RemoveHandler(ref dy, value); }
+            add { CombineHandler(ref Compensation_GetAllCompensationOnlyNameCompletedHandlers, value); }
+            remove { RemoveHandler(ref Compensation_GetAllCompensationOnlyNameCompletedHandlers, value); }
         }
         
         public event AddOneCompensationCompletedEventHandler AddOneCompensationCompleted {
-            add { CombineHandler(ref dz, value); }
-            remove { RemoveHandler(ref dz, value); }
+            add { CombineHandler(ref AddOneCompensationCompletedHandlers, value); }
+            remove { RemoveHandler(ref AddOneCompensationCompletedHandlers, value); }
         }
         
         public event ModifyOneCompensationCompletedEventHandler ModifyOneCompensationCompleted {
-            add { CombineHandler(ref ea, value); }
-            remove { RemoveHandler(ref ea, value); }
+            add { CombineHandler(ref ModifyOneCompensationCompletedHandlers, value); }
+            remove { RemoveHandler(ref ModifyOneCompensationCompletedHandlers, value); }
         }
         
         public event OTA_GetAllCompletedEventHandler OTA_GetAllCompleted {
-            add { CombineHandler(ref eb, value); }
-            remove { RemoveHandler(ref eb, value); }
+            add { CombineHandler(ref OTA_GetAllCompletedHandlers, value); }
+            remove { RemoveHandler(ref OTA_GetAllCompletedHandlers, value); }
         }
         
         public event OTA_GetMaxMonthCompletedEventHandler OTA_GetMaxMonthCompleted {
-            add { CombineHandler(ref ec, value); }
-            remove { RemoveHandler(ref ec, value); }
+            add { CombineHandler(ref OTA_GetMaxMonthCompletedHandlers, value); }
+            remove { RemoveHandler(ref OTA_GetMaxMonthCompletedHandlers, value); }
         }
         
         public event OTA_GetAllWhereCompletedEventHandler OTA_GetAllWhereCompleted {
-            add { CombineHandler(ref ed, value); }
-            remove { RemoveHandler(ref ed, value); }
+            add { CombineHandler(ref OTA_GetAllWhereCompletedHandlers, value); }
+            remove { RemoveHandler(ref OTA_GetAllWhereCompletedHandlers, value); }
         }
         
         public event Department_GetAllCompletedEventHandler Department_GetAllCompleted {
-            add { CombineHandler(ref ee, value); }
-            remove { RemoveHandler(ref ee, value); }
+            add { CombineHandler(ref Department_GetAllCompletedHandlers, value); }
+            remove { RemoveHandler(ref Department_GetAllCompletedHandlers, value); }
         }
         
         public event OTA_AddOneOTACompletedEventHandler OTA_AddOneOTACompleted {
-            add { CombineHandler(ref ef, value); }
-            remove { RemoveHandler(ref ef, value); }
+            add { CombineHandler(ref OTA_AddOneOTACompletedHandlers, value); }
+            remove { RemoveHandler(ref OTA_AddOneOTACompletedHandlers, value); }
         }
         
         public event OTA_AddMulitOTACompletedEventHandler OTA_AddMulitOTACompleted {
-            add { CombineHandler(ref eg, value); }
-            remove { RemoveHandler(ref eg, value); }
+            add { CombineHandler(ref OTA_AddMulitOTACompletedHandlers, value); }
+            remove { RemoveHandler(ref OTA_AddMulitOTACompletedHandlers, value); }
         }
         
         public event Department_AddOneDepartmentCompletedEventHandler Department_AddOneDepartmentCompleted {
-            add { CombineHandler(ref eh, value); }
-            remove { RemoveHandler(ref eh, value); }
+            add { CombineHandler(ref Department_AddOneDepartmentCompletedHandlers, value); }
+            remove { RemoveHandler(ref Department_AddOneDepartmentCompletedHandlers, value); }
         }
         
         public event OTA_UpdateOneOTACompletedEventHandler OTA_UpdateOneOTACompleted {
-            add { CombineHandler(ref ei, value); }
-            remove { RemoveHandler(ref ei, value); }
+            add { CombineHandler(ref OTA_UpdateOneOTACompletedHandlers, value); }
+            remove { RemoveHandler(ref OTA_UpdateOneOTACompletedHandlers, value); }
         }
         
         public event Department_UpdateOneDepartmentCompletedEventHandler Department_UpdateOneDepartmentCompleted {
-            add { CombineHandler(ref ej, value); }
-            remove { RemoveHandler(ref ej, value); }
+            add { CombineHandler(ref Department_UpdateOneDepartmentCompletedHandlers, value); }
+            remove { RemoveHandler(ref Department_UpdateOneDepartmentCompletedHandlers, value); }
         }
     }
 }

@@ -13,138 +13,137 @@ namespace BLL.Hotel_set_Server
                 // Delegate combination makes a new delegate rather than changing the old one, so
                 // "+=" on a null field gives just the new handler. This accessor takes no lock, so
                 // adding or removing from several threads at once can lose a change.
-                this.fl += value;
+                this.getHotelSetDTOCompressCompletedHandlers += value;
             }
             remove {
                 // Removing a handler that was never added leaves the field as it was, without an
                 // exception. Removing the last handler sets the field back to null, so code
                 // raising the event has to check for null first.
-                this.fl -= value;
+                this.getHotelSetDTOCompressCompletedHandlers -= value;
             }
         }
         public event GetHotelInfoForEbookingCompletedEventHandler GetHotelInfoForEbookingCompleted {
             add {
-                this.fm += value;
+                this.GetHotelInfoForEbookingCompletedHandlers += value;
             }
             remove {
-                this.fm -= value;
+                this.GetHotelInfoForEbookingCompletedHandlers -= value;
             }
         }
         public event GetHotelInfoForEbooking_CountCompletedEventHandler GetHotelInfoForEbooking_CountCompleted {
             add {
-                this.fn += value;
+                this.GetHotelInfoForEbooking_CountCompletedHandlers += value;
             }
             remove {
-                this.fn -= value;
+                this.GetHotelInfoForEbooking_CountCompletedHandlers -= value;
             }
         }
         public event HotelSet_GetJDUserInfoCompletedEventHandler HotelSet_GetJDUserInfoCompleted {
             add {
-                this.fo += value;
+                this.HotelSet_GetJDUserInfoCompletedHandlers += value;
             }
             remove {
-                this.fo -= value;
+                this.HotelSet_GetJDUserInfoCompletedHandlers -= value;
             }
         }
         public event HotelSet_GetJDUserInfo_CountCompletedEventHandler HotelSet_GetJDUserInfo_CountCompleted {
             add {
-                this.fp += value;
+                this.HotelSet_GetJDUserInfo_CountCompletedHandlers += value;
             }
             remove {
-                this.fp -= value;
+                this.HotelSet_GetJDUserInfo_CountCompletedHandlers -= value;
             }
         }
         public event AddBedTypeCompletedEventHandler AddBedTypeCompleted {
             add {
-                this.fq += value;
+                this.AddBedTypeCompletedHandlers += value;
             }
             remove {
-                this.fq -= value;
+                this.AddBedTypeCompletedHandlers -= value;
             }
         }
         public event BedTypelistCompletedEventHandler BedTypelistCompleted {
             add {
-                this.fr += value;
+                this.BedTypelistCompletedHandlers += value;
             }
             remove {
-                this.fr -= value;
+                this.BedTypelistCompletedHandlers -= value;
             }
         }
         /// <summary>
-        /// The field names run fs, fu, fv with no fu-before-fs order implied; each event must keep
-        /// pointing at its own field, because pointing two events at one field would call one
-        /// event's handlers with the other event's arguments.
+        /// Each event must keep pointing at its own field, because pointing two events at one
+        /// field would call one event's handlers with the other event's arguments.
         /// </summary>
         public event getbumenCompletedEventHandler getbumenCompleted {
             add {
-                this.fs += value;
+                this.getbumenCompletedHandlers += value;
             }
             remove {
-                this.fs -= value;
+                this.getbumenCompletedHandlers -= value;
             }
         }
         public event getzhiwuCompletedEventHandler getzhiwuCompleted {
             add {
-                this.fu += value;
+                this.getzhiwuCompletedHandlers += value;
             }
             remove {
-                this.fu -= value;
+                this.getzhiwuCompletedHandlers -= value;
             }
         }
         public event getclockroomCompletedEventHandler getclockroomCompleted {
             add {
-                this.fv += value;
+                this.getclockroomCompletedHandlers += value;
             }
             remove {
-                this.fv -= value;
+                this.getclockroomCompletedHandlers -= value;
             }
         }
         public event getfangjiangongyingCompletedEventHandler getfangjiangongyingCompleted {
             add {
-                this.fw += value;
+                this.getfangjiangongyingCompletedHandlers += value;
             }
             remove {
-                this.fw -= value;
+                this.getfangjiangongyingCompletedHandlers -= value;
             }
         }
         public event getdanweiCompletedEventHandler getdanweiCompleted {
             add {
-                this.fx += value;
+                this.getdanweiCompletedHandlers += value;
             }
             remove {
-                this.fx -= value;
+                this.getdanweiCompletedHandlers -= value;
             }
         }
         public event getfangjianjiageCompletedEventHandler getfangjianjiageCompleted {
             add {
-                this.fy += value;
+                this.getfangjianjiageCompletedHandlers += value;
             }
             remove {
-                this.fy -= value;
+                this.getfangjianjiageCompletedHandlers -= value;
             }
         }
         public event getdanweipriceCompletedEventHandler getdanweipriceCompleted {
             add {
-                this.fz += value;
+                this.getdanweipriceCompletedHandlers += value;
             }
             remove {
-                this.fz -= value;
+                this.getdanweipriceCompletedHandlers -= value;
             }
         }
         public event getyudinglaiyuanCompletedEventHandler getyudinglaiyuanCompleted {
             add {
-                this.ga += value;
+                this.getyudinglaiyuanCompletedHandlers += value;
             }
             remove {
-                this.ga -= value;
+                this.getyudinglaiyuanCompletedHandlers -= value;
             }
         }
         public event gethuiyuanleixingCompletedEventHandler gethuiyuanleixingCompleted {
             add {
-                this.gb += value;
+                this.gethuiyuanleixingCompletedHandlers += value;
             }
             remove {
-                this.gb -= value;
+                this.gethuiyuanleixingCompletedHandlers -= value;
             }
         }
         /// <summary>
@@ -153,74 +152,74 @@ namespace BLL.Hotel_set_Server
         /// </summary>
         public event SynPMSEbookingRoomNumCompletedEventHandler SynPMSEbookingRoomNumCompleted {
             add {
-                this.gc += value;
+                this.SynPMSEbookingRoomNumCompletedHandlers += value;
             }
             remove {
-                this.gc -= value;
+                this.SynPMSEbookingRoomNumCompletedHandlers -= value;
             }
         }
         public event SynPMSEbookingRoomNum_UniversalCompletedEventHandler SynPMSEbookingRoomNum_UniversalCompleted {
             add {
-                this.gd += value;
+                this.SynPMSEbookingRoomNum_UniversalCompletedHandlers += value;
             }
             remove {
-                this.gd -= value;
+                this.SynPMSEbookingRoomNum_UniversalCompletedHandlers -= value;
             }
         }
         public event SynPmsEbookingRoomTypeCompletedEventHandler SynPmsEbookingRoomTypeCompleted {
             add {
-                this.ge += value;
+                this.SynPmsEbookingRoomTypeCompletedHandlers += value;
             }
             remove {
-                this.ge -= value;
+                this.SynPmsEbookingRoomTypeCompletedHandlers -= value;
             }
         }
         public event SynPmsEbookingRoomPriceCompletedEventHandler SynPmsEbookingRoomPriceCompleted {
             add {
-                this.gf += value;
+                this.SynPmsEbookingRoomPriceCompletedHandlers += value;
             }
             remove {
-                this.gf -= value;
+                this.SynPmsEbookingRoomPriceCompletedHandlers -= value;
             }
         }
         public event SynPmsEbookingOTAIDCompletedEventHandler SynPmsEbookingOTAIDCompleted {
             add {
-                this.gg += value;
+                this.SynPmsEbookingOTAIDCompletedHandlers += value;
             }
             remove {
-                this.gg -= value;
+                this.SynPmsEbookingOTAIDCompletedHandlers -= value;
             }
         }
         public event HotelBaseSet_GetHotelIdCountCompletedEventHandler HotelBaseSet_GetHotelIdCountCompleted {
             add {
-                this.gh += value;
+                this.HotelBaseSet_GetHotelIdCountCompletedHandlers += value;
             }
             remove {
-                this.gh -= value;
+                this.HotelBaseSet_GetHotelIdCountCompletedHandlers -= value;
             }
         }
         public event HotelBaseSet_GetAllHotelIdDataCompletedEventHandler HotelBaseSet_GetAllHotelIdDataCompleted {
             add {
-                this.gi += value;
+                this.HotelBaseSet_GetAllHotelIdDataCompletedHandlers += value;
             }
             remove {
-                this.gi -= value;
+                this.HotelBaseSet_GetAllHotelIdDataCompletedHandlers -= value;
             }
         }
         public event HotelBaseSet_InsertAllData_xtSheZhiCompletedEventHandler HotelBaseSet_InsertAllData_xtSheZhiCompleted {
             add {
-                this.gj += value;
+                this.HotelBaseSet_InsertAllData_xtSheZhiCompletedHandlers += value;
             }
             remove {
-                this.gj -= value;
+                this.HotelBaseSet_InsertAllData_xtSheZhiCompletedHandlers -= value;
             }
         }
         public event HotelBaseSet_UpdateAllData_xtSheZhiCompletedEventHandler HotelBaseSet_UpdateAllData_xtSheZhiCompleted {
             add {
-                this.gk += value;
+                this.HotelBaseSet_UpdateAllData_xtSheZhiCompletedHandlers += value;
             }
             remove {
-                this.gk -= value;
+                this.HotelBaseSet_UpdateAllData_xtSheZhiCompletedHandlers -= value;
             }
         }
         /// <summary>
@@ -230,10 +229,10 @@ namespace BLL.Hotel_set_Server
         /// </summary>
         public event Set_Discount_GetAllDataCompletedEventHandler Set_Discount_GetAllDataCompleted {
             add {
-                this.gl += value;
+                this.Set_Discount_GetAllDataCompletedHandlers += value;
             }
             remove {
-                this.gl -= value;
+                this.Set_Discount_GetAllDataCompletedHandlers -= value;
             }
         }
     }
