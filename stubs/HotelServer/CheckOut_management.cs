@@ -25,7 +25,7 @@ namespace HotelServer
             string inUnion = "ZD_DanJuBianHao IN (SELECT ZD_DanJuBianHao FROM " + ff + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1)";
             string[] queryCols = { "JZ_ShiJian", "FFZD_DATE", "FJ_MingCheng", "KH_XingMing", "ZD_DanJuBianHao", "ZD_LianDanBianHao", "JZ_CaoZuoRen", "DSF_MingCheng" };
 
-            string Js(string sql, params object[] args) => JsonConvert.SerializeObject(Store.Query(sql, args));
+            string QueryJson(string sql, params object[] args) => JsonConvert.SerializeObject(Store.Query(sql, args));
             string In(int first, int count) => "(" + string.Join(", ", Enumerable.Range(first, count).Select(i => "@p" + i)) + ")";
             object Blank(string s) => string.IsNullOrEmpty(s) ? null : s;
             // Room, consumption and deposit sums of each bill that matches the condition on its room bills f.
@@ -54,10 +54,10 @@ namespace HotelServer
             // A member earns the scored amounts times the score rate of the member's type.
             void Points(Call c, int hotel)
             {
-                if (!c.B("isMenber")) return;
+                if (!c.Bool("isMenber")) return;
                 decimal amount = (c.Rows<MemberScoreDTO>("scoreInfo") ?? new List<MemberScoreDTO>()).Sum(s => s.JF_JinE);
                 Store.Update<g_huiyuan>(hotel, "HY_JiFen = HY_JiFen + CAST(@p0 * IFNULL((SELECT t.HYLX_JiFenBiLi FROM " + hylx + " t WHERE t.HYLX_ID = "
-                    + hy + ".HYLX_ID), 0) AS INTEGER)", "HY_ID = @p1", amount, c.I("menberID"));
+                    + hy + ".HYLX_ID), 0) AS INTEGER)", "HY_ID = @p1", amount, c.Int("menberID"));
             }
             int Charge(Call c, g_disanfang payer, string note)
             {
@@ -99,16 +99,16 @@ namespace HotelServer
             // date column, a column and a text.
             string Find(Call c, string dateCol, string states)
             {
-                string d = string.IsNullOrEmpty(dateCol) ? "JZ_ShiJian" : dateCol, col = c.S("queryFor"), text = c.S("queryText");
+                string d = string.IsNullOrEmpty(dateCol) ? "JZ_ShiJian" : dateCol, col = c.Text("queryFor"), text = c.Text("queryText");
                 bool byText = !string.IsNullOrEmpty(col) && !string.IsNullOrEmpty(text);
                 if (!queryCols.Contains(d) || byText && !queryCols.Contains(col)) throw new ArgumentException("Unknown query column");
-                return Js("SELECT * FROM (SELECT j.*, g.GZ_ID, g.GZ_JinE, g.GZ_ShiFouJieZhang, g.DSF_ID, d.DSF_MingCheng, MIN(f.FFZD_DATE) FFZD_DATE, "
+                return QueryJson("SELECT * FROM (SELECT j.*, g.GZ_ID, g.GZ_JinE, g.GZ_ShiFouJieZhang, g.DSF_ID, d.DSF_MingCheng, MIN(f.FFZD_DATE) FFZD_DATE, "
                     + "GROUP_CONCAT(DISTINCT f.FJ_MingCheng) FJ_MingCheng, GROUP_CONCAT(DISTINCT f.KH_XingMing) KH_XingMing FROM " + jz + " j "
                     + "LEFT JOIN " + ff + " f ON f.JD_ID = j.JD_ID AND f.ZD_LianDanBianHao = j.ZD_LianDanBianHao LEFT JOIN " + gz + " g ON g.JZ_ID = j.JZ_ID "
                     + "LEFT JOIN " + dsf + " d ON d.DSF_ID = g.DSF_ID WHERE j.JD_ID = @p0 AND j.JZ_ZhuangTai IN (" + states + ") GROUP BY j.JZ_ID) "
                     + "WHERE (@p1 IS NULL OR " + d + " >= @p1) AND (@p2 IS NULL OR substr(" + d + ", 1, length(@p2)) <= @p2)"
                     + (byText ? " AND " + col + " LIKE @p3" : "") + " ORDER BY JZ_ID",
-                    c.I("hotelID"), Blank(c.S("startDate")), Blank(c.S("endDate")), "%" + text + "%");
+                    c.Int("hotelID"), Blank(c.Text("startDate")), Blank(c.Text("endDate")), "%" + text + "%");
             }
             // A money row added now gets a new id and, when it has none, the time of adding.
             g_disanfang_money Entry(g_disanfang_money m)
@@ -119,39 +119,39 @@ namespace HotelServer
             }
 
             // Bills for check-out.
-            On("CheckOut_management.CheckOut_GetBillInfo", c => Js(BillInfo("f.ZD_LianDanBianHao = @p1 AND f.FFZD_ShiFouJieZhang = 0"), c.I("hotelID"), c.S("unionBillCode")));
-            On("CheckOut_management.GetBillInfoByBillCode", c => Js(BillInfo("f.ZD_DanJuBianHao = @p1 AND f.FFZD_ShiFouJieZhang = @p2"), c.I("hotelID"), c.S("billCode"), c.B("isCheckOut")));
-            On("CheckOut_management.GetBillInfoByUnionBillCode", c => Js("SELECT @p1 ZD_LianDanBianHao, (SELECT COUNT(DISTINCT ZD_DanJuBianHao) FROM " + ff + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1) ZD_ShuLiang, "
+            On("CheckOut_management.CheckOut_GetBillInfo", c => QueryJson(BillInfo("f.ZD_LianDanBianHao = @p1 AND f.FFZD_ShiFouJieZhang = 0"), c.Int("hotelID"), c.Text("unionBillCode")));
+            On("CheckOut_management.GetBillInfoByBillCode", c => QueryJson(BillInfo("f.ZD_DanJuBianHao = @p1 AND f.FFZD_ShiFouJieZhang = @p2"), c.Int("hotelID"), c.Text("billCode"), c.Bool("isCheckOut")));
+            On("CheckOut_management.GetBillInfoByUnionBillCode", c => QueryJson("SELECT @p1 ZD_LianDanBianHao, (SELECT COUNT(DISTINCT ZD_DanJuBianHao) FROM " + ff + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1) ZD_ShuLiang, "
                 + "(SELECT SUM(FFZD_JinE) FROM " + ff + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1 AND FFZD_ShiFouYouXiao = 1) FangFei, "
                 + "IFNULL((SELECT SUM(ZDXF_JinE) FROM " + xf + " WHERE JD_ID = @p0 AND " + inUnion + "), 0) XiaoFei, "
-                + "IFNULL((SELECT SUM(YJ_JinE) FROM " + yj + " WHERE JD_ID = @p0 AND " + inUnion + "), 0) YaJin WHERE ZD_ShuLiang > 0", c.I("hotelId"), c.S("unionBillCode")));
-            On("CheckOut_management.GetCustomerInfoByRoomName", c => Js("SELECT DISTINCT z.FJ_MingCheng, f.ZD_DanJuBianHao, f.ZD_LianDanBianHao, f.KS_ID, f.KH_XingMing, h.HY_ID, h.HY_KaHao FROM " + zt + " z "
+                + "IFNULL((SELECT SUM(YJ_JinE) FROM " + yj + " WHERE JD_ID = @p0 AND " + inUnion + "), 0) YaJin WHERE ZD_ShuLiang > 0", c.Int("hotelId"), c.Text("unionBillCode")));
+            On("CheckOut_management.GetCustomerInfoByRoomName", c => QueryJson("SELECT DISTINCT z.FJ_MingCheng, f.ZD_DanJuBianHao, f.ZD_LianDanBianHao, f.KS_ID, f.KH_XingMing, h.HY_ID, h.HY_KaHao FROM " + zt + " z "
                 + "JOIN " + ff + " f ON f.JD_ID = z.JD_ID AND f.ZD_DanJuBianHao = z.ZD_DanJuBianHao LEFT JOIN " + hy + " h ON h.JD_ID = f.JD_ID AND h.KH_ID = f.KS_ID "
-                + "WHERE z.JD_ID = @p0 AND z.FJ_MingCheng = @p1 AND z.FJZT_ZhuangTai" + occupied, c.I("hotelID"), c.S("roomName")));
-            On("CheckOut_management.CheckOut_GetBillOfRoom", c => Store.Json<a_zhangdan_fangfei>("JD_ID = @p0 AND ZD_LianDanBianHao = @p1 AND FFZD_ShiFouYouXiao = 1 AND FFZD_ShiFouJieZhang = 0 ORDER BY FFZD_DATE", c.I("hotelID"), c.S("unionBillCode")));
-            On("CheckOut_management.CheckOut_GetBillOfConsumption", c => Store.Json<a_zhangdan_xiaofei>("JD_ID = @p0 AND ZDXF_ShiFouJieZhang = 0 AND " + inUnion, c.I("hotelID"), c.S("unionBillCode")));
+                + "WHERE z.JD_ID = @p0 AND z.FJ_MingCheng = @p1 AND z.FJZT_ZhuangTai" + occupied, c.Int("hotelID"), c.Text("roomName")));
+            On("CheckOut_management.CheckOut_GetBillOfRoom", c => Store.Json<a_zhangdan_fangfei>("JD_ID = @p0 AND ZD_LianDanBianHao = @p1 AND FFZD_ShiFouYouXiao = 1 AND FFZD_ShiFouJieZhang = 0 ORDER BY FFZD_DATE", c.Int("hotelID"), c.Text("unionBillCode")));
+            On("CheckOut_management.CheckOut_GetBillOfConsumption", c => Store.Json<a_zhangdan_xiaofei>("JD_ID = @p0 AND ZDXF_ShiFouJieZhang = 0 AND " + inUnion, c.Int("hotelID"), c.Text("unionBillCode")));
             On("CheckOut_management.GetDepositInfoByRoomName", c => Store.Json<f_yajin_mingxi>("JD_ID = @p0 AND ZD_DanJuBianHao IN (SELECT ZD_DanJuBianHao FROM " + zt
-                + " WHERE JD_ID = @p0 AND FJ_MingCheng = @p1 AND FJZT_ZhuangTai" + occupied + ")", c.I("hotelID"), c.S("roomName")));
-            On("CheckOut_management.GetOrderPayInfo", c => Js("SELECT y.YD_DanJuBianHao, y.YD_YuDingRen, y.YD_YaJin, IFNULL(SUM(m.YJ_JinE), 0) YJ_JinE, IFNULL(SUM(m.YJ_JinE), 0) YiFu FROM " + yd + " y "
-                + "LEFT JOIN " + yj + " m ON m.JD_ID = y.JD_ID AND m.ZD_DanJuBianHao = y.YD_DanJuBianHao WHERE y.JD_ID = @p0 AND y.YD_DanJuBianHao = @p1 GROUP BY y.YD_ID", c.I("hotelID"), c.S("billCode")));
-            On("CheckOut_management.CheckOut_GetCheckInRoom", c => Js("SELECT FJ_ID, FJ_MingCheng, ZD_DanJuBianHao, FJZT_RuZhuShiJian, FJZT_LiDianShiJian FROM " + zt
-                + " WHERE JD_ID = @p0 AND FJZT_ZhuangTai" + occupied + " AND " + inUnion, c.I("hotelID"), c.S("unionBillCode")));
+                + " WHERE JD_ID = @p0 AND FJ_MingCheng = @p1 AND FJZT_ZhuangTai" + occupied + ")", c.Int("hotelID"), c.Text("roomName")));
+            On("CheckOut_management.GetOrderPayInfo", c => QueryJson("SELECT y.YD_DanJuBianHao, y.YD_YuDingRen, y.YD_YaJin, IFNULL(SUM(m.YJ_JinE), 0) YJ_JinE, IFNULL(SUM(m.YJ_JinE), 0) YiFu FROM " + yd + " y "
+                + "LEFT JOIN " + yj + " m ON m.JD_ID = y.JD_ID AND m.ZD_DanJuBianHao = y.YD_DanJuBianHao WHERE y.JD_ID = @p0 AND y.YD_DanJuBianHao = @p1 GROUP BY y.YD_ID", c.Int("hotelID"), c.Text("billCode")));
+            On("CheckOut_management.CheckOut_GetCheckInRoom", c => QueryJson("SELECT FJ_ID, FJ_MingCheng, ZD_DanJuBianHao, FJZT_RuZhuShiJian, FJZT_LiDianShiJian FROM " + zt
+                + " WHERE JD_ID = @p0 AND FJZT_ZhuangTai" + occupied + " AND " + inUnion, c.Int("hotelID"), c.Text("unionBillCode")));
 
             // Members and rates.
-            On("CheckOut_management.GetMenberID", c => Convert.ToString(Store.Scalar("SELECT IFNULL(MAX(HY_ID), 0) FROM " + hy + " WHERE JD_ID = @p0 AND KH_ID = @p1", c.I("hotelID"), c.I("customerID"))));
-            On("CheckOut_management.QueryMenber", c => Js("SELECT h.*, t.HYLX_MingCheng, t.HYLX_JiFenBiLi FROM " + hy + " h LEFT JOIN " + hylx + " t ON t.HYLX_ID = h.HYLX_ID WHERE h.JD_ID = @p0 AND h.HY_KaHao = @p1", c.I("hotelID"), c.S("menberCardCode")));
-            On("CheckOut_management.GetMenberType", c => Store.Json<g_huiyuan_leixing>("JD_ID = @p0", c.I("hotelID")));
-            On("CheckOut_management.GetExchangeRate", c => Store.Scalar("SELECT XTSZ_Zhi FROM " + sz + " WHERE JD_ID = @p0 AND XTSZ_Jian = @p1", c.I("hotelID"), "HuiLv") as string);
-            On("CheckOut_management.GetScoreRate", c => Js("SELECT XTSZ_Jian, XTSZ_Zhi FROM " + sz + " WHERE JD_ID = @p0 AND XTSZ_Jian LIKE @p1", c.I("hotelID"), "JiFen%"));
-            On("CheckOut_management.GetScoreRateOfMenber", c => Js("SELECT HYLX_ID, HYLX_MingCheng, HYLX_JiFenBiLi FROM " + hylx + " WHERE JD_ID = @p0", c.I("hotelID")));
+            On("CheckOut_management.GetMenberID", c => Convert.ToString(Store.Scalar("SELECT IFNULL(MAX(HY_ID), 0) FROM " + hy + " WHERE JD_ID = @p0 AND KH_ID = @p1", c.Int("hotelID"), c.Int("customerID"))));
+            On("CheckOut_management.QueryMenber", c => QueryJson("SELECT h.*, t.HYLX_MingCheng, t.HYLX_JiFenBiLi FROM " + hy + " h LEFT JOIN " + hylx + " t ON t.HYLX_ID = h.HYLX_ID WHERE h.JD_ID = @p0 AND h.HY_KaHao = @p1", c.Int("hotelID"), c.Text("menberCardCode")));
+            On("CheckOut_management.GetMenberType", c => Store.Json<g_huiyuan_leixing>("JD_ID = @p0", c.Int("hotelID")));
+            On("CheckOut_management.GetExchangeRate", c => Store.Scalar("SELECT XTSZ_Zhi FROM " + sz + " WHERE JD_ID = @p0 AND XTSZ_Jian = @p1", c.Int("hotelID"), "HuiLv") as string);
+            On("CheckOut_management.GetScoreRate", c => QueryJson("SELECT XTSZ_Jian, XTSZ_Zhi FROM " + sz + " WHERE JD_ID = @p0 AND XTSZ_Jian LIKE @p1", c.Int("hotelID"), "JiFen%"));
+            On("CheckOut_management.GetScoreRateOfMenber", c => QueryJson("SELECT HYLX_ID, HYLX_MingCheng, HYLX_JiFenBiLi FROM " + hylx + " WHERE JD_ID = @p0", c.Int("hotelID")));
             // The guarantee limit less the open charges the user has made.
-            On("CheckOut_management.GetGuarantorRight", c => Js("SELECT u.HY_DengLuMingCheng, u.HY_DanBaoEDu, u.HY_DanBaoEDu - IFNULL((SELECT SUM(g.GZ_JinE) FROM " + gz + " g JOIN " + jz
+            On("CheckOut_management.GetGuarantorRight", c => QueryJson("SELECT u.HY_DengLuMingCheng, u.HY_DanBaoEDu, u.HY_DanBaoEDu - IFNULL((SELECT SUM(g.GZ_JinE) FROM " + gz + " g JOIN " + jz
                 + " j ON j.JZ_ID = g.JZ_ID WHERE j.JD_ID = u.JD_ID AND j.JZ_CaoZuoRen = u.HY_DengLuMingCheng AND g.GZ_ShiFouJieZhang = 0), 0) ShengYuEDu FROM " + yh
-                + " u WHERE u.JD_ID = @p0 AND u.HY_DengLuMingCheng = @p1", c.I("hotelID"), c.S("userName")));
+                + " u WHERE u.JD_ID = @p0 AND u.HY_DengLuMingCheng = @p1", c.Int("hotelID"), c.Text("userName")));
             On("CheckOut_management.GetMenberInfoByHotelIdAndCustomerIdString", c =>
             {
-                object[] ids = (c.S("customerIdString") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => (object)int.Parse(s.Trim())).ToArray();
-                return Store.Json<g_huiyuan>("JD_ID = @p0 AND KH_ID IN " + In(1, ids.Length), new object[] { c.I("hotel_id") }.Concat(ids).ToArray());
+                object[] ids = (c.Text("customerIdString") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => (object)int.Parse(s.Trim())).ToArray();
+                return Store.Json<g_huiyuan>("JD_ID = @p0 AND KH_ID IN " + In(1, ids.Length), new object[] { c.Int("hotel_id") }.Concat(ids).ToArray());
             });
 
             // Check-out.
@@ -163,40 +163,40 @@ namespace HotelServer
             });
             On("CheckOut_management.GetCheckOutInfoByUnionBillCode", c =>
             {
-                a_jiezhang j = Store.Rows<a_jiezhang>("JD_ID = @p0 AND ZD_LianDanBianHao = @p1 ORDER BY JZ_ID DESC", c.I("hotelID"), c.S("unionBillCode")).FirstOrDefault();
+                a_jiezhang j = Store.Rows<a_jiezhang>("JD_ID = @p0 AND ZD_LianDanBianHao = @p1 ORDER BY JZ_ID DESC", c.Int("hotelID"), c.Text("unionBillCode")).FirstOrDefault();
                 return j == null ? null : JsonConvert.SerializeObject(j);
             });
-            On("CheckOut_management.QueryCheckOutInfo", c => Find(c, c.S("queryDateType"), "1"));
+            On("CheckOut_management.QueryCheckOutInfo", c => Find(c, c.Text("queryDateType"), "1"));
 
             // Charge to account.
             On("CheckOut_management.OnTick", c => Charge(c, null, null));
-            On("CheckOut_management.OnTick_New", c => Charge(c, c.One<g_disanfang>("dsfModelInfo"), c.S("note")));
-            On("CheckOut_management.CheckedOnTickByUnionBillCode", c => Convert.ToInt32(Store.Scalar("SELECT COUNT(*) FROM " + gz + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1", c.I("hotelId"), c.S("unionBillCode"))));
-            On("CheckOut_management.QueryOnTickInfo", c => Find(c, c.S("queryType"), "2, 3"));
-            On("CheckOut_management.GetOntickInfoOfPersonal", c => Js("SELECT g.*, (SELECT GROUP_CONCAT(DISTINCT f.KH_XingMing) FROM " + ff + " f WHERE f.JD_ID = g.JD_ID AND f.ZD_DanJuBianHao = g.ZD_DanJuBianHao) KH_XingMing FROM "
-                + gz + " g WHERE g.ZD_DanJuBianHao = @p0 AND g.DSF_ID = 0", c.S("billCode")));
-            On("CheckOut_management.CO_GetGuaZhang", c => Store.Query("SELECT * FROM " + gz + Store.Where(c.S("strWhere"))));
-            On("CheckOut_management.GetBillOfRoomByBillCode", c => Store.Json<a_zhangdan_fangfei>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 AND FFZD_ShiFouJieZhang = @p2 ORDER BY FFZD_DATE", c.I("hotelID"), c.S("billCode"), c.B("isCheckOut")));
-            On("CheckOut_management.GetBillOfConsumptionByBillCode", c => Store.Json<a_zhangdan_xiaofei>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 AND ZDXF_ShiFouJieZhang = @p2", c.I("hotelID"), c.S("billCode"), c.B("isCheckOut")));
-            On("CheckOut_management.GetBillOfConsumption_ForOntick", c => Js("SELECT SP_ID, SP_MingCheng, SUM(ZDXF_ShuLiang) ZDXF_ShuLiang, SUM(ZDXF_JinE) ZDXF_JinE FROM " + xf
-                + " WHERE JD_ID = @p0 AND ZD_DanJuBianHao = @p1 AND ZDXF_ShiFouJieZhang = @p2 GROUP BY SP_ID, SP_MingCheng ORDER BY SP_ID", c.I("hotelID"), c.S("billCode"), c.B("isCheckOut")));
+            On("CheckOut_management.OnTick_New", c => Charge(c, c.One<g_disanfang>("dsfModelInfo"), c.Text("note")));
+            On("CheckOut_management.CheckedOnTickByUnionBillCode", c => Convert.ToInt32(Store.Scalar("SELECT COUNT(*) FROM " + gz + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1", c.Int("hotelId"), c.Text("unionBillCode"))));
+            On("CheckOut_management.QueryOnTickInfo", c => Find(c, c.Text("queryType"), "2, 3"));
+            On("CheckOut_management.GetOntickInfoOfPersonal", c => QueryJson("SELECT g.*, (SELECT GROUP_CONCAT(DISTINCT f.KH_XingMing) FROM " + ff + " f WHERE f.JD_ID = g.JD_ID AND f.ZD_DanJuBianHao = g.ZD_DanJuBianHao) KH_XingMing FROM "
+                + gz + " g WHERE g.ZD_DanJuBianHao = @p0 AND g.DSF_ID = 0", c.Text("billCode")));
+            On("CheckOut_management.CO_GetGuaZhang", c => Store.Query("SELECT * FROM " + gz + Store.Where(c.Text("strWhere"))));
+            On("CheckOut_management.GetBillOfRoomByBillCode", c => Store.Json<a_zhangdan_fangfei>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 AND FFZD_ShiFouJieZhang = @p2 ORDER BY FFZD_DATE", c.Int("hotelID"), c.Text("billCode"), c.Bool("isCheckOut")));
+            On("CheckOut_management.GetBillOfConsumptionByBillCode", c => Store.Json<a_zhangdan_xiaofei>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 AND ZDXF_ShiFouJieZhang = @p2", c.Int("hotelID"), c.Text("billCode"), c.Bool("isCheckOut")));
+            On("CheckOut_management.GetBillOfConsumption_ForOntick", c => QueryJson("SELECT SP_ID, SP_MingCheng, SUM(ZDXF_ShuLiang) ZDXF_ShuLiang, SUM(ZDXF_JinE) ZDXF_JinE FROM " + xf
+                + " WHERE JD_ID = @p0 AND ZD_DanJuBianHao = @p1 AND ZDXF_ShiFouJieZhang = @p2 GROUP BY SP_ID, SP_MingCheng ORDER BY SP_ID", c.Int("hotelID"), c.Text("billCode"), c.Bool("isCheckOut")));
             // Goods taken as compensation also leave the stock.
             On("CheckOut_management.OnTick_SaveBillOfCompensation", c =>
             {
                 List<a_zhangdan_xiaofei> list = c.Rows<a_zhangdan_xiaofei>("listInfo") ?? new List<a_zhangdan_xiaofei>();
-                if (c.B("typeOfGoods"))
+                if (c.Bool("typeOfGoods"))
                     foreach (a_zhangdan_xiaofei x in list)
                         Store.Update<g_shangpin>(x.JD_ID, "SP_KuCun = SP_KuCun - @p0", "JD_ID = @p1 AND SP_ID = @p2", x.ZDXF_ShuLiang, x.JD_ID, x.SP_ID);
                 return Store.AddAll(list);
             });
-            On("CheckOut_management.GetDepositInfoByBillCode", c => Store.Json<f_yajin_mingxi>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 ORDER BY YJ_ID", c.I("hotelID"), c.S("billCode")));
+            On("CheckOut_management.GetDepositInfoByBillCode", c => Store.Json<f_yajin_mingxi>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 ORDER BY YJ_ID", c.Int("hotelID"), c.Text("billCode")));
             On("CheckOut_management.CheckOutForOnTick", c => PayOff(c, false));
             On("CheckOut_management.CheckOutForOnTick_New", c => PayOff(c, true));
 
             // Other accounts: the charges to a third-party payer.
             On("CheckOut_management.IsOtherAccountCheckOut", c => Convert.ToInt32(Store.Scalar("SELECT COUNT(*) > 0 AND SUM(GZ_ShiFouJieZhang = 0) = 0 FROM " + gz
-                + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1", c.I("hotelId"), c.S("unionBillCode"))));
-            On("CheckOut_management.GetOtherAccountOnTickInfoByOtherAccountId", c => Store.Json<f_guazhang>("JD_ID = @p0 AND DSF_ID = @p1 AND GZ_ShiFouJieZhang = @p2 ORDER BY GZ_ID", c.I("hotelId"), c.L("accountId"), c.B("isCheckOut")));
+                + " WHERE JD_ID = @p0 AND ZD_LianDanBianHao = @p1", c.Int("hotelId"), c.Text("unionBillCode"))));
+            On("CheckOut_management.GetOtherAccountOnTickInfoByOtherAccountId", c => Store.Json<f_guazhang>("JD_ID = @p0 AND DSF_ID = @p1 AND GZ_ShiFouJieZhang = @p2 ORDER BY GZ_ID", c.Int("hotelId"), c.Long("accountId"), c.Bool("isCheckOut")));
             // Pays the listed open charges of the account (all of them when none are listed); gives their count.
             On("CheckOut_management.OtherAccount_CheckOutOnTick", c =>
             {
@@ -209,8 +209,8 @@ namespace HotelServer
             // billCodeInfo: bill codes separated by commas; no reply when none of them was charged.
             On("CheckOut_management.OtherAccount_PrintQuery", c =>
             {
-                object[] codes = (c.S("billCodeInfo") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => (object)s.Trim()).ToArray();
-                object[] args = new object[] { c.I("hotelId") }.Concat(codes).ToArray();
+                object[] codes = (c.Text("billCodeInfo") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => (object)s.Trim()).ToArray();
+                object[] args = new object[] { c.Int("hotelId") }.Concat(codes).ToArray();
                 string where = "JD_ID = @p0 AND ZD_DanJuBianHao IN " + In(1, codes.Length);
                 OtherAccountPrintQueryDTO dto = new OtherAccountPrintQueryDTO
                 {
@@ -223,13 +223,13 @@ namespace HotelServer
             });
 
             // Third-party payers, their details and money rows.
-            On("CheckOut_management.DSF_Get", c => Store.Json<g_disanfang>(c.S("strWhere")));
+            On("CheckOut_management.DSF_Get", c => Store.Json<g_disanfang>(c.Text("strWhere")));
             On("CheckOut_management.DSF_AddOne", c => Store.Add(c.One<g_disanfang>("model")));
             On("CheckOut_management.DSF_ModifyOne", c => Store.Save(c.One<g_disanfang>("model")));
-            On("CheckOut_management.DSF_Detail_Get", c => Store.Json<g_disanfang_detail>(c.S("strWhere")));
+            On("CheckOut_management.DSF_Detail_Get", c => Store.Json<g_disanfang_detail>(c.Text("strWhere")));
             On("CheckOut_management.DSF_Detail_AddOne", c => Store.Add(c.One<g_disanfang_detail>("model")));
             On("CheckOut_management.DSF_Detail_ModifyOne", c => Store.Save(c.One<g_disanfang_detail>("model")));
-            On("CheckOut_management.DSF_Money_Get", c => Store.Json<g_disanfang_money>(c.S("strWhere")));
+            On("CheckOut_management.DSF_Money_Get", c => Store.Json<g_disanfang_money>(c.Text("strWhere")));
             On("CheckOut_management.DSF_Money_AddOne", c => Store.Add(Entry(c.One<g_disanfang_money>("model"))));
             On("CheckOut_management.DSF_Money_ModifyOne", c => Store.Save(c.One<g_disanfang_money>("model")));
             On("CheckOut_management.DSF_Money_AddMulit", c => Store.AddAll((c.Rows<g_disanfang_money>("model") ?? new List<g_disanfang_money>()).Select(Entry).ToList()));

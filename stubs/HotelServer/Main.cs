@@ -18,24 +18,24 @@ namespace HotelServer
     {
         private void RegisterMain()
         {
-            On("Main.Main_GetAllRoomStateTable", c => Store.Json<g_fangjian_zhuangtai>("JD_ID = @p0 ORDER BY FJZT_ID", c.I("hotelId")));
-            On("Main.Main_GetAllRoom", c => Store.Json<g_fangjian>("JD_ID = @p0 ORDER BY FJ_ID", c.I("hotelId")));
+            On("Main.Main_GetAllRoomStateTable", c => Store.Json<g_fangjian_zhuangtai>("JD_ID = @p0 ORDER BY FJZT_ID", c.Int("hotelId")));
+            On("Main.Main_GetAllRoom", c => Store.Json<g_fangjian>("JD_ID = @p0 ORDER BY FJ_ID", c.Int("hotelId")));
             On("Main.UpsetRoomStutas", c =>
             {
-                int? hotel = string.IsNullOrEmpty(c.S("hotelid")) ? (int?)null : int.Parse(c.S("hotelid"));
+                int? hotel = string.IsNullOrEmpty(c.Text("hotelid")) ? (int?)null : int.Parse(c.Text("hotelid"));
                 string sql = "UPDATE " + Store.Table(typeof(g_fangjian_zhuangtai)) + " SET FJZT_ZhuangTai = @p0 WHERE FJ_MingCheng = @p1 AND (@p2 IS NULL OR JD_ID = @p2)";
-                if ((c.Arr("RoomName") ?? new string[0]).Sum(n => Store.Exec(sql, c.I("value"), n, hotel)) > 0)
+                if ((c.Arr("RoomName") ?? new string[0]).Sum(n => Store.Exec(sql, c.Int("value"), n, hotel)) > 0)
                     Store.Touch(typeof(g_fangjian_zhuangtai), hotel);
                 return null;
             });
-            On("Main.getheartversion", c => Store.Json<heartbeat>("hotelid = @p0 ORDER BY tbname", c.I("hotelid")));
+            On("Main.getheartversion", c => Store.Json<heartbeat>("hotelid = @p0 ORDER BY tbname", c.Int("hotelid")));
             // The hotel's history is its change versions: clearing them makes every client reload.
-            On("Main.delhistory", c => { Store.Delete<heartbeat>("hotelid = @p0", c.I("hotelid")); return null; });
+            On("Main.delhistory", c => { Store.Delete<heartbeat>("hotelid = @p0", c.Int("hotelid")); return null; });
 
             // Room inventory: one row per hotel, room type and month; FY_NumStr is "total,day1,...,dayN".
             On("Main.Main_UpdateFangYuan", c => (c.Rows<FangYuanDTO>("lis") ?? new List<FangYuanDTO>()).Count(d =>
             {
-                g_fangyuan m = FangYuanMonth(c.I("hotelId"), (int)d.RoomTypeId, d.Date);
+                g_fangyuan m = FangYuanMonth(c.Int("hotelId"), (int)d.RoomTypeId, d.Date);
                 string[] days = m.FY_NumStr.Split(',');
                 days[d.Date.Day] = d.TotalCount.ToString();
                 m.FY_NumStr = string.Join(",", days);
@@ -46,18 +46,18 @@ namespace HotelServer
                 string rooms = "(" + FangYuanRoomCount + " AND JD_ID = @p0 AND FJLX_ID = @p1)";
                 string sql = "UPDATE " + Store.Table(typeof(g_fangyuan)) + " SET FX_TotalNum = " + rooms
                     + ", FY_NumStr = " + rooms + " || substr(FY_NumStr, instr(FY_NumStr, ',')) WHERE JD_ID = @p0 AND FX_ID = @p1";
-                int n = c.Rows<int>("lis").Sum(t => Store.Exec(sql, c.I("hotelId"), t));
-                if (n > 0) Store.Touch(typeof(g_fangyuan), c.I("hotelId"));
+                int n = c.Rows<int>("lis").Sum(t => Store.Exec(sql, c.Int("hotelId"), t));
+                if (n > 0) Store.Touch(typeof(g_fangyuan), c.Int("hotelId"));
                 return n;
             });
-            On("Main.Main_GetFangYuan", c => Store.Json<g_fangyuan>(c.S("strWhere")));
+            On("Main.Main_GetFangYuan", c => Store.Json<g_fangyuan>(c.Text("strWhere")));
             On("Main.Main_GetFangYuan_LostInsert", c =>
             {
                 List<g_fangyuan> added = new List<g_fangyuan>();
                 foreach (int t in c.Rows<int>("lisRoomTypeId"))
                     foreach (DateTime d in c.Rows<DateTime>("lisDate"))
                     {
-                        g_fangyuan m = FangYuanMonth(c.I("hotelId"), t, d);
+                        g_fangyuan m = FangYuanMonth(c.Int("hotelId"), t, d);
                         if (m.FY_ID == 0) { Store.Add(m); added.Add(m); }
                     }
                 return JsonConvert.SerializeObject(added);
@@ -70,15 +70,15 @@ namespace HotelServer
                 Store.Delete<b_ruzhulv>("JD_ID = @p0 AND date(RZL_RiQi) = date(@p1)", r.JD_ID, r.RZL_RiQi);
                 return Store.Add(r) > 0;
             }));
-            On("Main.Main_DeleRuZhuLv", c => Store.Delete<b_ruzhulv>(c.S("strWhere")));
+            On("Main.Main_DeleRuZhuLv", c => Store.Delete<b_ruzhulv>(c.Text("strWhere")));
             On("Main.Main_AddErrorLog", c => Store.AddAll(new[] { c.One<g_errorlog>("model") }));
 
             // Channel order messages: each call records the new state and tells what changed.
-            On("Main.Ebooking_SynBillState", c => SetOrderMessageState(c.L("EbookingPreBillMsgId"), c.I("PmsYDState"), c.S("PmsBillNum"), null, c.S("ebookingYDZL")));
-            On("Main.Ebooking_SynRoomStateRefuse", c => SetOrderMessageState(c.L("ebooking_preMsgID"), c.I("ebooking_state"), null, null, c.S("ebooking_YDZL")));
-            On("Main.ebookingSynRoomNumAndState", c => SetOrderMessageState(c.L("ebooking_preMsgID"), c.I("ebooking_state"), null, c.S("pms_YD_ZL"), c.S("ebooking_YDZL")));
+            On("Main.Ebooking_SynBillState", c => SetOrderMessageState(c.Long("EbookingPreBillMsgId"), c.Int("PmsYDState"), c.Text("PmsBillNum"), null, c.Text("ebookingYDZL")));
+            On("Main.Ebooking_SynRoomStateRefuse", c => SetOrderMessageState(c.Long("ebooking_preMsgID"), c.Int("ebooking_state"), null, null, c.Text("ebooking_YDZL")));
+            On("Main.ebookingSynRoomNumAndState", c => SetOrderMessageState(c.Long("ebooking_preMsgID"), c.Int("ebooking_state"), null, c.Text("pms_YD_ZL"), c.Text("ebooking_YDZL")));
             On("Main.Ebooking_GetFXImgByPmsJDID", c => JsonConvert.SerializeObject(Store.Query("SELECT FJLX_ID, FJLX_MingCheng, FJLX_TuPian FROM "
-                + Store.Table(typeof(g_fangjian_leixing)) + " WHERE JD_ID = @p0 AND IFNULL(FJLX_TuPian, '') <> '' ORDER BY FJLX_ID", c.I("pms_jdid"))));
+                + Store.Table(typeof(g_fangjian_leixing)) + " WHERE JD_ID = @p0 AND IFNULL(FJLX_TuPian, '') <> '' ORDER BY FJLX_ID", c.Int("pms_jdid"))));
         }
 
         private string FangYuanRoomCount

@@ -25,27 +25,27 @@ namespace HotelServer
             On("Order_management.GetRoomInfoForOrder", c =>
             {
                 List<long> asked = c.Rows<FangYuanDTO>("ss").Select(d => d.RoomTypeId).ToList();
-                return JsonConvert.SerializeObject(OmFree(c.I("hotelId"), OmDay(c.S("startDate")), OmDay(c.S("endDate"))).Where(f => asked.Contains(f.FX_ID)));
+                return JsonConvert.SerializeObject(OmFree(c.Int("hotelId"), OmDay(c.Text("startDate")), OmDay(c.Text("endDate"))).Where(f => asked.Contains(f.FX_ID)));
             });
             On("Order_management.GetEnableOrderRoomInfo", c =>
             {
                 // Rooms not held, of the room types with a free room on every night of the stay.
-                DateTime from = OmDay(c.S("startDate")), to = OmDay(c.S("endDate"));
-                string free = JsonConvert.SerializeObject(OmFree(c.I("hotelID"), from, to).GroupBy(f => f.FX_ID)
+                DateTime from = OmDay(c.Text("startDate")), to = OmDay(c.Text("endDate"));
+                string free = JsonConvert.SerializeObject(OmFree(c.Int("hotelID"), from, to).GroupBy(f => f.FX_ID)
                     .Where(g => g.Count() == (to.Date - from.Date).Days)
                     .Select(g => new g_fangyuan { FX_ID = g.Key, FY_KeYongShu = g.Min(f => f.FY_KeYongShu) }));
                 return JsonConvert.SerializeObject(Store.Query("SELECT r.FJ_ID, r.FJ_MingCheng, t.FJLX_ID, t.FJLX_MingCheng, t.FJLX_JiaGe, json_extract(v.value, '$.FY_KeYongShu') AS FY_KeYongShu FROM "
                     + rooms + " r JOIN " + types + " t ON t.FJLX_ID = r.FJLX_ID JOIN json_each(@p3) v ON json_extract(v.value, '$.FX_ID') = t.FJLX_ID"
                     + " WHERE r.JD_ID = @p0 AND r.FJ_ShiFouYouXiao = 1 AND json_extract(v.value, '$.FY_KeYongShu') > 0 AND NOT " + held + " ORDER BY r.FJ_MingCheng",
-                    c.I("hotelID"), from, to, free));
+                    c.Int("hotelID"), from, to, free));
             });
             On("Order_management.GetRoomInfo", c => JsonConvert.SerializeObject(Store.Read<FangJianDTO>(
                 "SELECT r.FJ_ID, r.FJ_MingCheng, t.FJLX_ID, t.FJLX_MingCheng, t.FJLX_JiaGe, NOT " + held + " AS FJ_ShiFouKongXian FROM " + rooms + " r LEFT JOIN "
                 + types + " t ON t.FJLX_ID = r.FJLX_ID WHERE r.JD_ID = @p0 AND r.FJ_ShiFouYouXiao = 1 ORDER BY r.FJ_MingCheng",
-                c.I("hotelID"), OmDay(c.S("startDate")), OmDay(c.S("endDate")))));
+                c.Int("hotelID"), OmDay(c.Text("startDate")), OmDay(c.Text("endDate")))));
             On("Order_management.GetRoomTypeInfo", c => JsonConvert.SerializeObject(Store.Read<RoomTypeDTO>("SELECT t.*, (SELECT COUNT(*) FROM " + rooms
                 + " r WHERE r.FJLX_ID = t.FJLX_ID AND r.FJ_ShiFouYouXiao = 1) AS FJ_ShuLiang FROM " + types + " t WHERE t.JD_ID = @p0 AND t.FJLX_ShiFouYouXiao = 1 ORDER BY t.FJLX_ID",
-                c.I("hotelID"))));
+                c.Int("hotelID"))));
 
             // Saving and changing orders: the rooms are the booking's detail lines (YD_XiangQing), its
             // deposits are f_yajin_mingxi rows under its code.
@@ -74,15 +74,15 @@ namespace HotelServer
                 OrderDTO o = c.One<OrderDTO>("ss");
                 return Store.Update<a_yuding>(null, "YD_XiangQing = @p0", "YD_ID = @p1", JsonConvert.SerializeObject(o.FangJian), o.YuDing.YD_ID);
             });
-            On("Order_management.ModifyOrder", c => Store.Update<a_yuding>(null, "YD_YuDingZT = @p0", "YD_ID = @p1", c.I("state"), c.One<YudingDTO>("ss").YD_ID));
+            On("Order_management.ModifyOrder", c => Store.Update<a_yuding>(null, "YD_YuDingZT = @p0", "YD_ID = @p1", c.Int("state"), c.One<YudingDTO>("ss").YD_ID));
             On("Order_management.UpdateYD", c => Store.Save(c.One<a_yuding>("ydmodel")) > 0);
 
             // Order queries. flag, when given, is the booking state to list.
             string state = " AND (IFNULL(@p1, '') = '' OR YD_YuDingZT = @p1) ORDER BY YD_ID";
-            On("Order_management.QueryOrderInfoByDateFiled", c => Store.Json<a_yuding>("JD_ID = @p0 AND date(" + OmColumn(c.S("filedName"))
-                + ") BETWEEN date(@p2) AND date(@p3)" + state, c.L("hotelId"), c.S("flag"), OmDay(c.S("startDate")), OmDay(c.S("endDate"))));
-            On("Order_management.QueryOrderInfoByOtherFiled", c => Store.Json<a_yuding>("JD_ID = @p0 AND " + OmColumn(c.S("filedName"))
-                + " LIKE '%' || @p2 || '%'" + state, c.L("hotelId"), c.S("flag"), c.S("context")));
+            On("Order_management.QueryOrderInfoByDateFiled", c => Store.Json<a_yuding>("JD_ID = @p0 AND date(" + OmColumn(c.Text("filedName"))
+                + ") BETWEEN date(@p2) AND date(@p3)" + state, c.Long("hotelId"), c.Text("flag"), OmDay(c.Text("startDate")), OmDay(c.Text("endDate"))));
+            On("Order_management.QueryOrderInfoByOtherFiled", c => Store.Json<a_yuding>("JD_ID = @p0 AND " + OmColumn(c.Text("filedName"))
+                + " LIKE '%' || @p2 || '%'" + state, c.Long("hotelId"), c.Text("flag"), c.Text("context")));
             // queryFor, when given, matches the booker, the phone or the code.
             string match = "JD_ID = @p0 AND (IFNULL(@p1, '') = '' OR YD_YuDingRen LIKE '%' || @p1 || '%' OR YD_DianHua LIKE '%' || @p1 || '%' OR YD_DanJuBianHao = @p1) AND ";
             string arriving = "YD_YuDingZT = 2 AND date(YD_RuZhuShiJian) BETWEEN date(@p2) AND date(@p3)";
@@ -96,7 +96,7 @@ namespace HotelServer
             On("Order_management.GetOrderRoomInfo", c => OmTable(c, "SELECT json_extract(j.value, '$.F') AS FJLX_ID, t.FJLX_MingCheng, t.FJLX_JiaGe, json_extract(j.value, '$.Y') AS FJ_ShuLiang,"
                 + " json_extract(j.value, '$.K') AS FJ_RuZhuShu FROM " + yd + " y JOIN json_each(y.YD_XiangQing) j LEFT JOIN " + types + " t ON t.FJLX_ID = json_extract(j.value, '$.F')" + order));
             On("Order_management.GetOrderDescription", c => OmTable(c, "SELECT y.YD_DanJuBianHao, y.YD_YuDingRen, y.YD_LaiYuan, y.YD_BeiZhu FROM " + yd + " y" + order));
-            On("Order_management.GetCheckOutTime", c => Store.Scalar("SELECT JD_TuiFangShiJian FROM " + Store.Table(typeof(g_jiudian)) + " WHERE JD_ID = @p0", c.I("hotelID")) as string);
+            On("Order_management.GetCheckOutTime", c => Store.Scalar("SELECT JD_TuiFangShiJian FROM " + Store.Table(typeof(g_jiudian)) + " WHERE JD_ID = @p0", c.Int("hotelID")) as string);
 
             // Online booking: which room types the channels may sell.
             On("Order_management.PermitOnlineOrder", c => c.Rows<SetOnlineOrderDTO>("ss").Sum(s =>
@@ -104,15 +104,15 @@ namespace HotelServer
 
             // OTA orders: channel order messages (state 0 waiting, 1 booked, 2 refused, 3 change refused).
             string byCodes = "JD_ID = @p0 AND YDXX_EbookingCode = @p1 AND (@p2 IS NULL OR YDXX_OTACode = @p2)";
-            On("Order_management.GetOrderMessageByOrderBillCode", c => OmOne(Store.Rows<f_yuding_xiaoxi>(byCodes, c.I("hotelId"), c.S("ebooking_code"), c.S("ota_code"))));
-            On("Order_management.GetOTAOrderMessage", c => OmOne(Store.Rows<f_yuding_xiaoxi>("YDXX_EbookingCode = @p0", c.S("ebooking_code"))));
+            On("Order_management.GetOrderMessageByOrderBillCode", c => OmOne(Store.Rows<f_yuding_xiaoxi>(byCodes, c.Int("hotelId"), c.Text("ebooking_code"), c.Text("ota_code"))));
+            On("Order_management.GetOTAOrderMessage", c => OmOne(Store.Rows<f_yuding_xiaoxi>("YDXX_EbookingCode = @p0", c.Text("ebooking_code"))));
             On("Order_management.getOTAOrderByOrderBillCode", c => OmOne(Store.Rows<a_yuding>("JD_ID = @p0 AND YD_DanJuBianHao IN (SELECT YD_DanJuBianHao FROM "
-                + msgs + " WHERE " + byCodes + ")", c.I("hotelId"), c.S("ebooking_code"), c.S("ota_code"))));
+                + msgs + " WHERE " + byCodes + ")", c.Int("hotelId"), c.Text("ebooking_code"), c.Text("ota_code"))));
             On("Order_management.SaveOrder_OTA", c =>
             {
                 // One booking of the listed room types for a waiting message, which keeps its code.
                 List<YudingDTO> lines = c.Rows<YudingDTO>("ss");
-                f_yuding_xiaoxi m = Store.Rows<f_yuding_xiaoxi>("YDXX_ID = @p0 AND YDXX_ZhuangTai = 0", c.I("YDXX_ID")).FirstOrDefault();
+                f_yuding_xiaoxi m = Store.Rows<f_yuding_xiaoxi>("YDXX_ID = @p0 AND YDXX_ZhuangTai = 0", c.Int("YDXX_ID")).FirstOrDefault();
                 if (m == null || lines.Count == 0) return 0;
                 YudingDTO d = lines[0];
                 a_yuding b = new a_yuding
@@ -128,15 +128,15 @@ namespace HotelServer
                 return id;
             });
             // A booking is refused while it waits unbooked; a change is refused on a booked message.
-            On("Order_management.RefuseOrder_OTA", c => Store.Update<f_yuding_xiaoxi>(null, "YDXX_ZhuangTai = 2", "YDXX_ID = @p0 AND YDXX_ZhuangTai = 0 AND YD_DanJuBianHao IS NULL", c.I("YDXX_ID")));
-            On("Order_management.RefuseModifyOrderRequest_OTA", c => Store.Update<f_yuding_xiaoxi>(null, "YDXX_ZhuangTai = 3", "YDXX_ID = @p0 AND YD_DanJuBianHao IS NOT NULL", c.I("YDXX_ID")));
+            On("Order_management.RefuseOrder_OTA", c => Store.Update<f_yuding_xiaoxi>(null, "YDXX_ZhuangTai = 2", "YDXX_ID = @p0 AND YDXX_ZhuangTai = 0 AND YD_DanJuBianHao IS NULL", c.Int("YDXX_ID")));
+            On("Order_management.RefuseModifyOrderRequest_OTA", c => Store.Update<f_yuding_xiaoxi>(null, "YDXX_ZhuangTai = 3", "YDXX_ID = @p0 AND YD_DanJuBianHao IS NOT NULL", c.Int("YDXX_ID")));
             // The channel hotel's room types are the online-bookable ones of the hotels it names.
             string online = " WHERE FJLX_KeYuDing = 1 AND FJLX_ShiFouYouXiao = 1 AND JD_ID IN (SELECT JD_ID FROM " + Store.Table(typeof(g_jiudian)) + " WHERE JD_EbookingID = @p0) ORDER BY FJLX_ID";
-            On("Order_management.GetEbookingRoomTypeInfo", c => Store.Json<g_fangjian_leixing>(online, c.L("eb_hotel_id")));
-            On("Order_management.GetEboookingRoomtypeIdStringOfMall", c => Store.Scalar("SELECT group_concat(FJLX_ID, ',') FROM (SELECT FJLX_ID FROM " + types + online + ")", c.L("eb_hotel_id")) as string);
+            On("Order_management.GetEbookingRoomTypeInfo", c => Store.Json<g_fangjian_leixing>(online, c.Long("eb_hotel_id")));
+            On("Order_management.GetEboookingRoomtypeIdStringOfMall", c => Store.Scalar("SELECT group_concat(FJLX_ID, ',') FROM (SELECT FJLX_ID FROM " + types + online + ")", c.Long("eb_hotel_id")) as string);
 
             // Scan-code booking.
-            On("Order_management.QueryPeyerInfoByCode", c => OmOne(Store.Rows<PayerInfoDTO>("Code = @p0", c.S("code"))));
+            On("Order_management.QueryPeyerInfoByCode", c => OmOne(Store.Rows<PayerInfoDTO>("Code = @p0", c.Text("code"))));
             On("Order_management.GetAllPayerInfo", c => Store.Json<PayerInfoDTO>("ORDER BY PayerID"));
             On("Order_management.SaveScanCodeOrderInfo", c =>
             {
@@ -146,7 +146,7 @@ namespace HotelServer
                 o.Amount = Store.Rows<g_fangjian_leixing>("FJLX_ID = @p0 AND JD_ID = @p1", o.FJLX_ID, o.JD_ID).Single().FJLX_JiaGe * o.RoomCount * (o.EndDate.Date - o.StartDate.Date).Days;
                 return Store.Add(o);
             });
-            On("Order_management.QueryScanCodeOrderInfo", c => OmOne(Store.Rows<ScanCodeOrderDTO>("Code = @p0 AND PayerID = @p1 ORDER BY OrderID DESC", c.S("code"), c.L("payerID"))));
+            On("Order_management.QueryScanCodeOrderInfo", c => OmOne(Store.Rows<ScanCodeOrderDTO>("Code = @p0 AND PayerID = @p1 ORDER BY OrderID DESC", c.Text("code"), c.Long("payerID"))));
             On("Order_management.GetAllOrderInfo", c => Store.Json<ScanCodeOrderDTO>("ORDER BY OrderID"));
         }
 
@@ -194,12 +194,12 @@ namespace HotelServer
 
         private string OmOrders(Call c, string where)
         {
-            return Store.Json<a_yuding>(where + " ORDER BY YD_RuZhuShiJian, YD_ID", c.I("hotelID"), c.S("queryFor"), OmDay(c.S("startDate")), OmDay(c.S("endDate")), DateTime.Now);
+            return Store.Json<a_yuding>(where + " ORDER BY YD_RuZhuShiJian, YD_ID", c.Int("hotelID"), c.Text("queryFor"), OmDay(c.Text("startDate")), OmDay(c.Text("endDate")), DateTime.Now);
         }
 
         private string OmTable(Call c, string sql)
         {
-            return JsonConvert.SerializeObject(Store.Query(sql, c.I("hotelID"), c.S("orderCode")));
+            return JsonConvert.SerializeObject(Store.Query(sql, c.Int("hotelID"), c.Text("orderCode")));
         }
 
         /// <summary>Stores the order's new deposits under its code; gives all it has received.</summary>

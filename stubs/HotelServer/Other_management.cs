@@ -44,24 +44,24 @@ namespace HotelServer
                 typeof(a_jiaoban), typeof(kc_mingxi), typeof(kc_pandian) })
                 Store.Table(t);
 
-            // T1 deposits
+            // Deposits.
             On("Other_management.GetCustomerInfoByRoomName", c => Report("SELECT DISTINCT z.FJ_MingCheng, z.ZD_DanJuBianHao, f.KH_XingMing, z.FJZT_RuZhuShiJian, z.FJZT_LiDianShiJian"
                 + " FROM g_fangjian_zhuangtai z JOIN a_zhangdan_fangfei f ON f.ZD_DanJuBianHao = z.ZD_DanJuBianHao AND f.FJ_ID = z.FJ_ID"
-                + " WHERE z.JD_ID = @p0 AND z.FJ_MingCheng = @p1 AND z.FJZT_ZhuangTai = 1", c.I("hotelID"), c.S("roomName")));
-            On("Other_management.GetDepositInfoByBillCode", c => Store.Json<f_yajin_mingxi>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 ORDER BY YJ_ShiJian", c.I("hotelID"), c.S("billCode")));
+                + " WHERE z.JD_ID = @p0 AND z.FJ_MingCheng = @p1 AND z.FJZT_ZhuangTai = 1", c.Int("hotelID"), c.Text("roomName")));
+            On("Other_management.GetDepositInfoByBillCode", c => Store.Json<f_yajin_mingxi>("JD_ID = @p0 AND ZD_DanJuBianHao = @p1 ORDER BY YJ_ShiJian", c.Int("hotelID"), c.Text("billCode")));
             On("Other_management.SaveDeposit", c =>
             {
                 f_yajin_mingxi yj = c.One<f_yajin_mingxi>("requestJson");
-                if (c.B("isMenber")) yj.HY_ID = c.I("menberID");
+                if (c.Bool("isMenber")) yj.HY_ID = c.Int("menberID");
                 Store.Add(yj);
                 int n = yj.HY_ID > 0 ? Store.Update<g_huiyuan>(yj.JD_ID, "HY_YuE = HY_YuE + @p0", "HY_ID = @p1", yj.YJ_JinE, yj.HY_ID) : 0;
                 return 1 + n;
             });
             On("Other_management.ModifyDeposit", c => Store.Save(c.One<f_yajin_mingxi>("requestJson")));
 
-            // T2 stock check: a check stores the book count beside the counted one and sets the stock to the count.
-            On("Other_management.GetCheckStockControlDate", c => Report("SELECT DISTINCT date(PD_ShiJian) AS PD_RiQi FROM kc_pandian WHERE JD_ID = @p0 ORDER BY 1 DESC", c.I("hotelID")));
-            On("Other_management.GetCheckStockControlInfo", c => Store.Json<kc_pandian>("JD_ID = @p0 ORDER BY PD_ShiJian, PD_ID", c.I("hotelID")));
+            // Stock check: a check stores the book count beside the counted one and sets the stock to the count.
+            On("Other_management.GetCheckStockControlDate", c => Report("SELECT DISTINCT date(PD_ShiJian) AS PD_RiQi FROM kc_pandian WHERE JD_ID = @p0 ORDER BY 1 DESC", c.Int("hotelID")));
+            On("Other_management.GetCheckStockControlInfo", c => Store.Json<kc_pandian>("JD_ID = @p0 ORDER BY PD_ShiJian, PD_ID", c.Int("hotelID")));
             On("Other_management.ExecuteCheckStockControl", c =>
             {
                 kc_pandian pd = c.One<kc_pandian>("requestJson");
@@ -73,19 +73,19 @@ namespace HotelServer
             });
             // The stock of each goods, as its latest ledger row would show it.
             On("Other_management.GetStockControlInfo", c => JsonConvert.SerializeObject(Store.Read<kc_mingxi>(
-                "SELECT JD_ID, SP_ID, SP_MingCheng, SP_KuCun AS KCMX_KuCun FROM g_shangpin WHERE JD_ID = @p0 ORDER BY SP_ID", c.I("hotelID"))));
+                "SELECT JD_ID, SP_ID, SP_MingCheng, SP_KuCun AS KCMX_KuCun FROM g_shangpin WHERE JD_ID = @p0 ORDER BY SP_ID", c.Int("hotelID"))));
 
-            // T3 night audit
+            // Night audit.
             On("Other_management.GetBaseInfo", c => Report("SELECT (SELECT COUNT(*) FROM g_fangjian WHERE JD_ID = @p0) AS FangJianShu,"
                 + " (SELECT COUNT(DISTINCT ZD_DanJuBianHao)" + RoomIncome + ") AS ZhangDanShu, (SELECT IFNULL(SUM(FFZD_JinE), 0.0)" + RoomIncome + ") AS FangFei,"
                 + " (SELECT IFNULL(SUM(ZDXF_JinE), 0.0) FROM a_zhangdan_xiaofei WHERE JD_ID = @p0 AND ZDXF_ShiJian BETWEEN @p1 AND @p2) AS XiaoFei,"
                 + " (SELECT IFNULL(SUM(YJ_JinE), 0.0) FROM f_yajin_mingxi WHERE JD_ID = @p0 AND YJ_ShiJian BETWEEN @p1 AND @p2) AS YaJin", Span(c)));
             On("Other_management.GetConsumptionInfo", c => Report("SELECT * FROM a_zhangdan_xiaofei WHERE JD_ID = @p0 AND ZDXF_ShiJian BETWEEN @p1 AND @p2"
-                + " AND (@p3 IS NULL OR ZD_DanJuBianHao = @p3) ORDER BY ZDXF_ShiJian", Span(c, c.S("billCode"))));
-            On("Other_management.GetNightAuditorDate", c => Report("SELECT MAX(RZL_RiQi) AS RZL_RiQi FROM b_ruzhulv WHERE JD_ID = @p0", c.I("hotelID")));
+                + " AND (@p3 IS NULL OR ZD_DanJuBianHao = @p3) ORDER BY ZDXF_ShiJian", Span(c, c.Text("billCode"))));
+            On("Other_management.GetNightAuditorDate", c => Report("SELECT MAX(RZL_RiQi) AS RZL_RiQi FROM b_ruzhulv WHERE JD_ID = @p0", c.Int("hotelID")));
             On("Other_management.ExecuteNightAuditor", c => NightAudit(c));
             On("Other_management.NA_GetData", c => Report("SELECT date(YD_RuZhuShiJian) AS RiQi, COUNT(*) AS DingDanShu, SUM(YD_YaJin) AS YaJin FROM a_yuding"
-                + Store.Where(c.S("strWhere")) + " GROUP BY 1 ORDER BY 1"));
+                + Store.Where(c.Text("strWhere")) + " GROUP BY 1 ORDER BY 1"));
             On("Other_management.GetNightAuditorInfo", c => Report("SELECT * FROM b_ruzhulv WHERE JD_ID = @p0 AND RZL_RiQi BETWEEN @p1 AND @p2 ORDER BY RZL_RiQi", Span(c)));
             On("Other_management.NightAuditorReport", c =>
             {
@@ -106,11 +106,11 @@ namespace HotelServer
                     { "dtTakings", Store.Query(Takings, a) },
                 });
             });
-            On("Other_management.GetAllRoomCount", c => Convert.ToInt32(Store.Scalar("SELECT COUNT(*) FROM g_fangjian WHERE JD_ID = @p0", c.I("hotelID"))));
+            On("Other_management.GetAllRoomCount", c => Convert.ToInt32(Store.Scalar("SELECT COUNT(*) FROM g_fangjian WHERE JD_ID = @p0", c.Int("hotelID"))));
             On("Other_management.Report_RoomLivingOfDay", c => Report("SELECT FJ_MingCheng, ZD_DanJuBianHao, KH_XingMing, FFZD_ZuFangLeiXing, FFZD_JinE" + RoomIncome
                 + " ORDER BY FJ_MingCheng", Day(c)));
 
-            // T4 reports
+            // Reports.
             On("Other_management.CommoditySoldReport_GetCommoditySold", c => Report(string.Format(Sold, 0), Span(c)));
             On("Other_management.CompesationReport_GetCompesation", c => Report(string.Format(Sold, 1), Span(c)));
             On("Other_management.Report_GetLivingRateInfo", c => Report("SELECT date(FFZD_DATE) AS RiQi, COUNT(DISTINCT FJ_ID) AS RuZhuShu, ROUND(COUNT(DISTINCT FJ_ID) * 100.0"
@@ -118,13 +118,13 @@ namespace HotelServer
             On("Other_management.Report_GetCheckInInfo", c => Report("SELECT z.FJ_MingCheng, z.ZD_DanJuBianHao, z.FJZT_RuZhuShiJian, z.FJZT_LiDianShiJian,"
                 + " (SELECT IFNULL(SUM(FFZD_JinE), 0.0) FROM a_zhangdan_fangfei f WHERE f.ZD_DanJuBianHao = z.ZD_DanJuBianHao AND f.FJ_ID = z.FJ_ID AND f.FFZD_ShiFouYouXiao = 1) AS FangFei,"
                 + " (SELECT IFNULL(SUM(YJ_JinE), 0.0) FROM f_yajin_mingxi y WHERE y.ZD_DanJuBianHao = z.ZD_DanJuBianHao AND y.FJ_MingCheng = z.FJ_MingCheng) AS YaJin"
-                + " FROM g_fangjian_zhuangtai z WHERE z.JD_ID = @p0 AND z.FJZT_ZhuangTai = 1 ORDER BY z.FJ_MingCheng", c.I("hotelID")));
+                + " FROM g_fangjian_zhuangtai z WHERE z.JD_ID = @p0 AND z.FJZT_ZhuangTai = 1 ORDER BY z.FJ_MingCheng", c.Int("hotelID")));
             On("Other_management.Report_RoomIncome_Month", c => Report("SELECT strftime('%Y-%m', FFZD_DATE) AS YueFen, COUNT(*) AS JianYe, SUM(FFZD_JinE) AS FangFei"
                 + RoomIncome + " GROUP BY 1 ORDER BY 1", Span(c)));
             On("Other_management.Report_RoomIncome_Year", c => Report("SELECT strftime('%Y', FFZD_DATE) AS NianFen, COUNT(*) AS JianYe, SUM(FFZD_JinE) AS FangFei"
                 + RoomIncome + " GROUP BY 1 ORDER BY 1", Span(c)));
             On("Other_management.Report_UnionBillInfo", c => Report("SELECT ZD_DanJuBianHao, COUNT(*) AS FangJianShu, GROUP_CONCAT(FJ_MingCheng) AS FangJian FROM"
-                + " (SELECT * FROM g_fangjian_zhuangtai WHERE JD_ID = @p0 AND FJZT_ZhuangTai = 1 ORDER BY FJ_MingCheng) GROUP BY ZD_DanJuBianHao HAVING COUNT(*) > 1", c.I("hotelID")));
+                + " (SELECT * FROM g_fangjian_zhuangtai WHERE JD_ID = @p0 AND FJZT_ZhuangTai = 1 ORDER BY FJ_MingCheng) GROUP BY ZD_DanJuBianHao HAVING COUNT(*) > 1", c.Int("hotelID")));
             On("Other_management.Report_GuestInfo", c => Report("SELECT DISTINCT KH_XingMing, FJ_MingCheng, ZD_DanJuBianHao" + RoomIncome + " ORDER BY FJ_MingCheng, KH_XingMing", Day(c)));
             On("Other_management.Report_RoomBusiness_Month_LivingType", c => Report(string.Format(Business, "FFZD_ZuFangLeiXing", ""), Span(c)));
             On("Other_management.Report_RoomBusiness_Month_RoomType", c => Report(string.Format(Business, "t.FJLX_MingCheng",
@@ -150,12 +150,12 @@ namespace HotelServer
                 + " SUM(CASE WHEN FFZD_ShiFouJieZhang = 1 THEN FFZD_JinE ELSE 0.0 END) AS YiJie" + RoomIncome + " GROUP BY FJ_MingCheng ORDER BY FJ_MingCheng", Day(c)));
             On("Other_management.Report_OrderCheckInOfDeposit", c => Report(string.Format(Orders, "6"), Day(c)));
 
-            // T5 shift handover: a handover stores the takings of its shift, which runs from the last handover.
+            // Shift handover: a handover stores the takings of its shift, which runs from the last handover.
             On("Other_management.GetShiftDutyInfo", c => Report("SELECT * FROM a_jiaoban WHERE JD_ID = @p0 AND JB_JieShuShiJian BETWEEN @p1 AND @p2 ORDER BY JB_JieShuShiJian", Span(c)));
             On("Other_management.GetShiftDutyInfo_Amount", c => JsonConvert.SerializeObject(Store.Read<a_jiaoban>(Takings, Span(c)).Single()));
             On("Other_management.GetShiftDutyInfo_OnDuty", c => Report("SELECT JB_JieBanRen, JB_JieShuShiJian AS JB_ShangBanShiJian FROM a_jiaoban WHERE JD_ID = @p0"
-                + " ORDER BY JB_JieShuShiJian DESC, JB_ID DESC LIMIT 1", c.I("hotelID")));
-            On("Other_management.GetShiftDuty_DutyList", c => Report("SELECT DISTINCT JB_BanCi FROM a_jiaoban WHERE JD_ID = @p0 ORDER BY JB_BanCi", c.I("hotelID")));
+                + " ORDER BY JB_JieShuShiJian DESC, JB_ID DESC LIMIT 1", c.Int("hotelID")));
+            On("Other_management.GetShiftDuty_DutyList", c => Report("SELECT DISTINCT JB_BanCi FROM a_jiaoban WHERE JD_ID = @p0 ORDER BY JB_BanCi", c.Int("hotelID")));
             On("Other_management.SaveShiftDuty", c =>
             {
                 a_jiaoban jb = c.One<a_jiaoban>("requestJson");
@@ -170,25 +170,25 @@ namespace HotelServer
                 return 1;
             });
 
-            // T6 system log, takings, rent rates
+            // System log, takings, rent rates.
             On("Other_management.GetSystemLog", c => Report("SELECT * FROM g_xitong_rizhi WHERE JD_ID = @p0 AND RZ_ShiJian BETWEEN @p1 AND @p2 ORDER BY RZ_ShiJian", Span(c)));
             On("Other_management.Other_GetMoney", c =>
             {
-                object[] a = Span(c, null, c.I("hotelid"), "startTime", "endTime");
+                object[] a = Span(c, null, c.Int("hotelid"), "startTime", "endTime");
                 return JsonConvert.SerializeObject(new[] { Store.Query(Funds, a), Store.Query(string.Format(Settled, 1), a), Store.Query(string.Format(Deposits, ">"), a),
                     Store.Query("SELECT (SELECT IFNULL(SUM(FFZD_JinE), 0.0)" + RoomIncome + ") AS FangFei, (SELECT IFNULL(SUM(ZDXF_JinE), 0.0) FROM a_zhangdan_xiaofei"
                         + " WHERE JD_ID = @p0 AND ZDXF_ShiJian BETWEEN @p1 AND @p2) AS XiaoFei", a) });
             });
-            On("Other_management.Other_GetRentRate", c => Store.Json<b_ruzhulv>(c.S("strWhere")));
+            On("Other_management.Other_GetRentRate", c => Store.Json<b_ruzhulv>(c.Text("strWhere")));
 
-            // T7 undoing a check-out (state 2, settlement 1) or a charge to account (state 3, settlement 2) of bill zl.
+            // Undoing a check-out (state 2, settlement 1) or a charge to account (state 3, settlement 2) of bill zl.
             On("Other_management.Other_ReCheckIn", c =>
             {
-                bool onTick = c.B("isGuaZhang");
+                bool onTick = c.Bool("isGuaZhang");
                 List<g_fangjian_zhuangtai> rooms = c.Rows<g_fangjian_zhuangtai>("lisjson");
                 int n = rooms.Sum(r => Store.Exec("UPDATE g_fangjian_zhuangtai SET FJZT_ZhuangTai = 1 WHERE FJZT_ID = @p0 AND FJZT_ZhuangTai = @p1", r.FJZT_ID, onTick ? 3 : 2));
                 if (n == 0) return 0;
-                Reopen(rooms[0].JD_ID, c.S("zl"), onTick ? 2 : 1);
+                Reopen(rooms[0].JD_ID, c.Text("zl"), onTick ? 2 : 1);
                 g_xitong_rizhi log = c.One<g_xitong_rizhi>("logjson");
                 if (log != null) Store.Add(log);
                 return n;
@@ -257,9 +257,9 @@ namespace HotelServer
         /// </summary>
         private static object[] Span(Call c, object extra = null, object hotel = null, string from = "startDate", string to = "endDate")
         {
-            DateTime a = DateTime.Parse(c.S(from), CultureInfo.InvariantCulture), b = DateTime.Parse(c.S(to), CultureInfo.InvariantCulture);
+            DateTime a = DateTime.Parse(c.Text(from), CultureInfo.InvariantCulture), b = DateTime.Parse(c.Text(to), CultureInfo.InvariantCulture);
             if (b.TimeOfDay == TimeSpan.Zero) b = b.AddDays(1).AddSeconds(-1);
-            return new[] { hotel ?? c.I("hotelID"), a, b, extra };
+            return new[] { hotel ?? c.Int("hotelID"), a, b, extra };
         }
 
         private static object[] Day(Call c)

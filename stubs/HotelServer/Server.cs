@@ -36,7 +36,7 @@ namespace HotelServer
             RegisterPhoneSwitch();
             RegisterMain();
             RegisterHotelSet();
-            RegisterHotelSet2();
+            RegisterHotelSetChannelStaffPricesAndLogin();
             RegisterOrderManagement();
             RegisterCheckOutManagement();
             RegisterConsumptionManagement();
@@ -185,19 +185,19 @@ namespace HotelServer
             this.op = op;
         }
 
-        public string S(string name)
+        public string Text(string name)
         {
             XElement e = op.Element(XName.Get(name, "http://tempuri.org/"));
             return e == null ? null : e.Value;
         }
 
-        public int I(string name) { return int.Parse(S(name), CultureInfo.InvariantCulture); }
+        public int Int(string name) { return int.Parse(Text(name), CultureInfo.InvariantCulture); }
 
-        public long L(string name) { return long.Parse(S(name), CultureInfo.InvariantCulture); }
+        public long Long(string name) { return long.Parse(Text(name), CultureInfo.InvariantCulture); }
 
-        public bool B(string name) { return XmlConvert.ToBoolean(S(name)); }
+        public bool Bool(string name) { return XmlConvert.ToBoolean(Text(name)); }
 
-        public decimal D(string name) { return decimal.Parse(S(name), CultureInfo.InvariantCulture); }
+        public decimal Decimal(string name) { return decimal.Parse(Text(name), CultureInfo.InvariantCulture); }
 
         public string[] Arr(string name)
         {
@@ -208,13 +208,13 @@ namespace HotelServer
         /// <summary>A JSON argument read as a list of model rows; null stays null.</summary>
         public List<T> Rows<T>(string name)
         {
-            string s = S(name);
+            string s = Text(name);
             return s == null ? null : JsonConvert.DeserializeObject<List<T>>(s);
         }
 
         public T One<T>(string name)
         {
-            string s = S(name);
+            string s = Text(name);
             return s == null ? default(T) : JsonConvert.DeserializeObject<T>(s);
         }
     }

@@ -56,7 +56,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void C1_BillsForCheckOut()
+        public void BillsForCheckOut()
         {
             Stay(600, 6001, "1101", "B600-1", "U600", 1, "Zhang", 200m, 2);
             Stay(600, 6002, "1102", "B600-2", "U600", 2, "Li", 300m, 1);
@@ -87,7 +87,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void C2_MembersAndRates()
+        public void MembersAndRates()
         {
             fx.Store.Add(new g_huiyuan_leixing { HYLX_ID = 6011, JD_ID = 601, HYLX_MingCheng = "Gold", HYLX_JiFenBiLi = 0.5m });
             fx.Store.Add(new g_huiyuan { HY_ID = 6011, JD_ID = 601, HYLX_ID = 6011, KH_ID = 11, HY_KaHao = "C601", HY_XingMing = "Wang" });
@@ -112,7 +112,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void C3_CheckOut()
+        public void CheckOut()
         {
             Stay(602, 6021, "2101", "B602-1", "U602", 21, "Zhao", 250m, 1);
             Stay(602, 6022, "2102", "B602-2", "U602", 22, "Qian", 250m, 1);
@@ -136,7 +136,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void C4_ChargeToAccount()
+        public void ChargeToAccount()
         {
             Stay(603, 6031, "3101", "B603", "U603", 31, "Sun", 300m, 1);
             Stay(603, 6032, "3102", "B603p", "U603p", 32, "Zhou", 120m, 1);
@@ -179,7 +179,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void C5_OtherAccounts()
+        public void OtherAccounts()
         {
             Stay(604, 6041, "4101", "B604a", "U604a", 41, "Wu", 100m, 1);
             Stay(604, 6042, "4102", "B604b", "U604b", 42, "Zheng", 50m, 1);
@@ -205,7 +205,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void C6_ThirdPartyPayers()
+        public void ThirdPartyPayers()
         {
             CheckOut_managementBLL co = new CheckOut_managementBLL();
             int id = co.DSF_AddOne(new g_disanfang { JD_ID = 605, DSF_MingCheng = "Travel Co", DSF_ShiFouYouXiao = true });

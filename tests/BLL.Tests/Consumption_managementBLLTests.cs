@@ -52,7 +52,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void K1_BillQueries_ByRoomAndCustomer_GoodsAndDepositBalance()
+        public void BillQueries_ByRoomAndCustomer_GoodsAndDepositBalance()
         {
             RoomBill(650, "B650-1", "801", "Zhang San", Day, 200m);
             RoomBill(650, "B650-1", "801", "Zhang San", Day.AddDays(1), 200m);
@@ -90,7 +90,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void K2_ConsumptionCountChangesMoveStock_AndPaidConsumptionIsSettled()
+        public void ConsumptionCountChangesMoveStock_AndPaidConsumptionIsSettled()
         {
             g_shangpin beer = Goods(651, "beer", 8m, 20);
             a_zhangdan_xiaofei row = Consumption(651, "B651", "901", beer.SP_ID, "beer", 2, 8m);
@@ -132,7 +132,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void K3_CompensationBills_ItemsSaveQueryAndModify()
+        public void CompensationBills_ItemsSaveQueryAndModify()
         {
             fx.Store.Add(new g_peichangpin { JD_ID = 652, PCP_MingCheng = "towel", PCP_JiaGe = 30m });
             fx.Store.Add(new g_peichangpin { JD_ID = 652, PCP_MingCheng = "lamp", PCP_JiaGe = 120m });
@@ -171,7 +171,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void K4_RoomAndBedBillChanges_AndEndingARoomBill()
+        public void RoomAndBedBillChanges_AndEndingARoomBill()
         {
             fx.Store.Add(new g_fangjian_zhuangtai { JD_ID = 653, FJ_ID = 71, FJ_MingCheng = "1101", FJZT_ZhuangTai = 1, ZD_DanJuBianHao = "B653", FJZT_RuZhuShiJian = Day });
             Consumption_managementBLL bll = new Consumption_managementBLL();

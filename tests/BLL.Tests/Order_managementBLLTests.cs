@@ -60,7 +60,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void O1_RoomsForAnOrder()
+        public void RoomsForAnOrder()
         {
             g_fangjian_leixing std = RoomType(550, "Standard", 200m), suite = RoomType(550, "Suite", 500m);
             Room(std, "101");
@@ -92,7 +92,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void O2_SaveAndChangeOrders()
+        public void SaveAndChangeOrders()
         {
             g_fangjian_leixing std = RoomType(551, "Standard", 200m), twin = RoomType(551, "Twin", 260m);
             Order_managementBLL bll = new Order_managementBLL();
@@ -127,7 +127,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void O3_OrderQueries()
+        public void OrderQueries()
         {
             g_fangjian_leixing std = RoomType(552, "Standard", 200m);
             fx.Store.Add(new g_jiudian { JD_ID = 552, JD_TuiFangShiJian = "12:00" });
@@ -159,7 +159,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void O4_PermitOnlineOrder()
+        public void PermitOnlineOrder()
         {
             g_fangjian_leixing std = RoomType(553, "Standard", 200m), suite = RoomType(553, "Suite", 500m, true);
             Order_managementBLL bll = new Order_managementBLL();
@@ -172,7 +172,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void O5_OtaOrders()
+        public void OtaOrders()
         {
             fx.Store.Add(new g_jiudian { JD_ID = 554, JD_EbookingID = 880554 });
             g_fangjian_leixing std = RoomType(554, "Standard", 200m, true), suite = RoomType(554, "Suite", 500m, true);
@@ -214,7 +214,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void O6_ScanCodeBooking()
+        public void ScanCodeBooking()
         {
             g_fangjian_leixing std = RoomType(555, "Standard", 180m);
             PayerInfoDTO a = new PayerInfoDTO { Code = "P555-A", Name = "Xu" }, b = new PayerInfoDTO { Code = "P555-B", Name = "He" };

@@ -43,7 +43,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void T1_Deposits_CustomerOfRoomSaveRechargeAndModify()
+        public void Deposits_CustomerOfRoomSaveRechargeAndModify()
         {
             Stay(700, Room(700, "101"), "101", "B700", "Li", 180);
             Other_managementBLL bll = new Other_managementBLL();
@@ -64,7 +64,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void T2_StockCheck_StoresTheBookCountAndSetsTheStock()
+        public void StockCheck_StoresTheBookCountAndSetsTheStock()
         {
             g_shangpin tea = new g_shangpin { JD_ID = 701, SP_MingCheng = "tea", SP_KuCun = 10 }, cola = new g_shangpin { JD_ID = 701, SP_MingCheng = "cola" };
             fx.Store.Add(tea);
@@ -81,7 +81,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void T3_NightAudit_PostsTheNightsChargesOnceAndStoresOccupancy()
+        public void NightAudit_PostsTheNightsChargesOnceAndStoresOccupancy()
         {
             Stay(702, Room(702, "201"), "201", "B7021", "Wang", 100);
             Stay(702, Room(702, "202"), "202", "B7022", "Zhao", 150);
@@ -107,7 +107,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void T4_Reports_ComputedFromTheHotelsRows()
+        public void Reports_ComputedFromTheHotelsRows()
         {
             int std = fx.Store.Add(new g_fangjian_leixing { JD_ID = 703, FJLX_MingCheng = "standard" });
             int r1 = Room(703, "301", std), r2 = Room(703, "302", std), r3 = Room(703, "303");
@@ -151,7 +151,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void T5_ShiftHandover_TakesTheShiftsMoneyFromTheLastHandover()
+        public void ShiftHandover_TakesTheShiftsMoneyFromTheLastHandover()
         {
             fx.Store.Add(new f_yajin_mingxi { JD_ID = 704, YJ_JinE = 100, YJ_ShiJian = Mar1 });
             fx.Store.Add(new f_yajin_mingxi { JD_ID = 704, YJ_JinE = 30, YJ_ShiJian = Mar1.AddHours(6) });
@@ -169,7 +169,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void T6_SystemLogTakingsAndRentRates()
+        public void SystemLogTakingsAndRentRates()
         {
             new SystemBll().SaveSystemLog(new List<g_xitong_rizhi> { new g_xitong_rizhi { JD_ID = 705, RZ_NeiRong = "login", RZ_ShiJian = Mar1 } });
             Settle(705, "B705", 90, Mar1, 1, "card");
@@ -187,7 +187,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void T7_UndoCheckOutAndRestoreDepartedStay()
+        public void UndoCheckOutAndRestoreDepartedStay()
         {
             int state = Stay(706, Room(706, "401"), "401", "B7061", "Wu", 100, 2);
             fx.Store.Exec("UPDATE a_zhangdan_fangfei SET FFZD_ShiFouJieZhang = 1 WHERE ZD_DanJuBianHao = 'B7061'");

@@ -10,11 +10,11 @@ using Xunit;
 namespace BLL.Tests
 {
     [Collection("server")]
-    public class Hotel_setBllPart2Tests
+    public class Hotel_setBllChannelStaffPricesAndLoginTests
     {
         private readonly ServerFixture fx;
 
-        public Hotel_setBllPart2Tests(ServerFixture fx)
+        public Hotel_setBllChannelStaffPricesAndLoginTests(ServerFixture fx)
         {
             this.fx = fx;
         }
@@ -34,7 +34,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H1_ChannelSync()
+        public void ChannelSync()
         {
             Hotel_setBll bll = new Hotel_setBll();
             Func<int, List<DTORoomStateSYNModel>> nums = n => new List<DTORoomStateSYNModel> { new DTORoomStateSYNModel { JD_ID = 500, FY_Date = DateTime.Today, FY_Num = n } };
@@ -59,7 +59,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H11_Staff()
+        public void Staff()
         {
             AsHotel(502, bll =>
             {
@@ -91,7 +91,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H12_CompensationItems()
+        public void CompensationItems()
         {
             AsHotel(503, bll =>
             {
@@ -103,7 +103,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H13_OtaAllotments()
+        public void OtaAllotments()
         {
             AsHotel(504, bll =>
             {
@@ -122,7 +122,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H14_AgreementUnits()
+        public void AgreementUnits()
         {
             AsHotel(505, bll =>
             {
@@ -133,7 +133,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H15_OtaRoomPrices()
+        public void OtaRoomPrices()
         {
             AsHotel(506, bll =>
             {
@@ -150,7 +150,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H16_UnitPrices()
+        public void UnitPrices()
         {
             AsHotel(507, bll =>
             {
@@ -166,7 +166,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H17_SecondLevelSuppliers()
+        public void SecondLevelSuppliers()
         {
             Hotel_setBll bll = new Hotel_setBll();
             int id = bll.OTA_AddSencond(new g_gongyingshang { JD_ID = 508, GYS_MingCheng = "Agent", GYS_ShangJiID = 3 });
@@ -175,7 +175,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H18_OrderSources()
+        public void OrderSources()
         {
             AsHotel(509, bll =>
             {
@@ -186,7 +186,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H19_PriceTypes_DefaultClearsTheRoomTypesOthers()
+        public void PriceTypes_DefaultClearsTheRoomTypesOthers()
         {
             Hotel_setBll bll = new Hotel_setBll();
             bll.PT_AddPriceType(new g_fangjia_leixing { JD_ID = 510, FJLX_ID = 10, JGLX_ShiFouMoRen = true });
@@ -199,7 +199,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H20_Locations_ByLevel()
+        public void Locations_ByLevel()
         {
             fx.Store.Add(new tm_location { name = "Haidian", parentid = 1, level = 2 });
             fx.Store.Add(new tm_location { name = "Beijing", level = 1 });
@@ -207,7 +207,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H21_Salespeople()
+        public void Salespeople()
         {
             Hotel_setBll bll = new Hotel_setBll();
             int last = bll.YWY_AddYeWuYuan(new List<g_yewuyuan> { new g_yewuyuan { JD_ID = 511, YWY_Name = "Wang" }, new g_yewuyuan { JD_ID = 511, YWY_Name = "Zhao" } });
@@ -219,7 +219,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H22_Login_MatchesStoredRecords()
+        public void Login_MatchesStoredRecords()
         {
             Hotel_setBll bll = new Hotel_setBll();
             fx.Store.Add(new g_yonghu_jiudian { YHJD_ID = 512, YHJD_MingCheng = "h512", HYJD_MiMa = "pw" });
@@ -232,7 +232,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H23_SettingsSnapshot()
+        public void SettingsSnapshot()
         {
             Hotel_setBll bll = new Hotel_setBll();
             bll.Department_AddOneDepartment(new g_danwei { JD_ID = 513, DW_MingCheng = "Acme" });
@@ -247,7 +247,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H24_Polling_ChangedTablesOnly()
+        public void Polling_ChangedTablesOnly()
         {
             Hotel_setBll bll = new Hotel_setBll();
             int id = bll.OrderFrom_AddOne(new g_yuding_laiyuan { JD_ID = 515, YDLY_MingCheng = "Phone" });
@@ -261,7 +261,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void H25_WeChatGoodsOrders()
+        public void WeChatGoodsOrders()
         {
             fx.Store.Add(new wx_goodsend { JD_ID = 516 });
             fx.Store.Add(new wx_goodspay { JD_ID = 516 });
