@@ -148,7 +148,7 @@ namespace BLL
                // The reply is expected to be a JSON array of row objects. Json.NET builds the
                // DataTable columns from the first row, so an empty array gives a table with no
                // columns.
-               return (DataTable)JsonConvert.DeserializeObject(dt.ToString(), typeof(DataTable)); ;
+               return (DataTable)JsonConvert.DeserializeObject(dt.ToString(), typeof(DataTable));
            }
            else
            {
